@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 
 
-namespace ELDENO
+namespace IT6500
 {
     /// <summary>
     /// Holds state shared by every window and worker thread. Any access to the instrument session

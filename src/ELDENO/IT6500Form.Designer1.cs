@@ -1,4 +1,4 @@
-namespace ELDENO
+namespace IT6500
 {
     using AxisAnalogLibrary;
     using AxisDigitalLibrary;

@@ -3,12 +3,11 @@ using System.Text;
 using System.Windows.Forms;
 using AxisDigitalLibrary;
 using AxisAnalogLibrary;
-using CustomControl;
 using DevComponents.DotNetBar;
 using System.Xml;
 using System.IO;
 
-namespace ELDENO
+namespace IT6500
 {
     public partial class IT6500Form : Form
     {

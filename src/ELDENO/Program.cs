@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace ELDENO
+namespace IT6500
 {
     static class Program
     {

@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using ELDENO;
 
 
-namespace ELDENO
+namespace IT6500
 {
     public partial class frmConfig : System.Windows.Forms.Form
     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using IT9000InterfaceDll;
-using IT6500.Properties;
 
 namespace IT6500
 {
@@ -198,8 +197,9 @@ namespace IT6500
         public void ExceuteAction(string sActionName, string sParamters)
         {
 
-            if (sActionName.ToLower() == "setoutputon") return;
-            if (sActionName.ToLower() == "setoutputoff") return;
+            // The offered actions switch the output through the form's own path, on its thread.
+            if (sActionName.ToLower() == "setinputon") FForm.Invoke(new MethodInvoker(FForm.OpenOutput));
+            if (sActionName.ToLower() == "setinputoff") FForm.Invoke(new MethodInvoker(FForm.CloseOutput));
             if (sActionName.ToLower() == "setvoltcurr") return;
         }
     }

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.IO.Ports;
-using GraphForm;
 using System.Threading;
 using System.Xml.Serialization;
 using System.IO;
@@ -415,6 +414,8 @@ namespace IT6500
                 FlSeqNumList.Add(iSeqNum);
             }
             cbxFileIndex.SelectedIndex = 0;
+            cbxWaveFileIndex.SelectedIndex = 0;
+            cbxWaveListFileIndex.SelectedIndex = 0;
             grdList.SetCanMergeCellColumn(5);
             // Each plot keeps up to 10000 points per channel before the oldest are dropped.
             pltVoltage.get_Channel(0).RingBufferSize = 10000;//绘图缓冲增大
@@ -466,7 +467,7 @@ namespace IT6500
             btnScanRun.ColorTable = eButtonColor.Office2007WithBackground;
             btnScanRun.Text = FlanguageList["Run"];
             SetScanRunFormStatue(false);
-            btnProgramRun.ColorTable = eButtonColor.Office2007WithBackground;
+            btnProgramRun.ColorTable = eButtonColor.BlueWithBackground;
             btnProgramRun.Text = FlanguageList["Run"];
             SetProgramRunFormStatue(false);
             btnGONGRun.ColorTable = eButtonColor.Office2007WithBackground;

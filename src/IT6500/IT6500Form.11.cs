@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using System.Media;
-using CsvClass;
 using Microsoft.Win32;
 
 namespace IT6500

@@ -57,14 +57,12 @@ namespace IT6500
                         {
                             double value2 = Convert.ToDouble(grdProgram.Rows[rowindex].Cells[5].Value.ToString());
 
-                            // The upper bound comes from colProgramLoadCurrent but the lower test
-                            // uses colWaveLoadCurrent.MinValue, and the replacement value is
-                            // colProgramLoadCurrent.MinValue.
+                            // Both bounds come from colProgramLoadCurrent.
                             if (value2 > colProgramLoadCurrent.MaxValue)
                             {
                                 grdProgram.Rows[rowindex].Cells[5].Value = colProgramLoadCurrent.MaxValue;
                             }
-                            else if (value2 < colWaveLoadCurrent.MinValue)
+                            else if (value2 < colProgramLoadCurrent.MinValue)
                             {
                                 grdProgram.Rows[rowindex].Cells[5].Value = colProgramLoadCurrent.MinValue;
                             }

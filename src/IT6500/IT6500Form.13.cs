@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
-using IteInterface;
 using PV6500;
 namespace IT6500
 {
@@ -23,7 +22,7 @@ namespace IT6500
 				// LockSession allows one instrument session at a time. It is released in finally
 				// so that a failed write cannot leave other callers blocked.
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:SHOR:DROP:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:SHOR:DROP:STAT 1");
 			}
 			finally
 			{
@@ -84,7 +83,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:SHOR:DROP:VOLT 12V");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:SHOR:DROP:VOLT 12V");
 			}
 			finally
 			{
@@ -102,7 +101,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:SHOR:DROP:VOLT 24V");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:SHOR:DROP:VOLT 24V");
 			}
 			finally
 			{
@@ -123,7 +122,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:RES:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:RES:STAT 0");
 			}
 			finally
 			{
@@ -146,7 +145,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:RES:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:RES:STAT 1");
 			}
 			finally
 			{
@@ -195,7 +194,7 @@ namespace IT6500
 				// '.' decimal point. For example, "10,5" becomes "10.5".
 				string text = this.edtISO167502ResetUsmin.Value.ToString();
 				text = text.Replace(this.FsDecimalPoint, ".");
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:RES:VOLT " + text);
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:RES:VOLT " + text);
 			}
 			finally
 			{
@@ -212,7 +211,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:STAT 0");
 			}
 			finally
 			{
@@ -231,7 +230,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:STAT 1");
 			}
 			finally
 			{
@@ -332,7 +331,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:VOLT 12V");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:VOLT 12V");
 			}
 			finally
 			{
@@ -369,7 +368,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:VOLT 24V");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO16750:STAR:PROF:VOLT 24V");
 			}
 			finally
 			{
@@ -386,7 +385,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:U:TEST:PULS:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:U:TEST:PULS:STAT 0");
 			}
 			finally
 			{
@@ -405,7 +404,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:U:TEST:PULS:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:U:TEST:PULS:STAT 1");
 			}
 			finally
 			{
@@ -450,7 +449,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:MOMENT:VOLT:DROP:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:MOMENT:VOLT:DROP:STAT 0");
 			}
 			finally
 			{
@@ -469,7 +468,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:MOMENT:VOLT:DROP:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:MOMENT:VOLT:DROP:STAT 1");
 			}
 			finally
 			{
@@ -514,7 +513,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:RES:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:RES:STAT 0");
 			}
 			finally
 			{
@@ -533,7 +532,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:RES:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:RES:STAT 1");
 			}
 			finally
 			{
@@ -578,7 +577,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:STAR:PROF:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:STAR:PROF:STAT 0");
 			}
 			finally
 			{
@@ -597,7 +596,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:STAR:PROF:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:STAR:PROF:STAT 1");
 			}
 			finally
 			{
@@ -648,7 +647,7 @@ namespace IT6500
 				GlobalVariable.LockSession.WaitOne();
 				string text = this.edtISO21848Usmin.Value.ToString();
 				text = text.Replace(this.FsDecimalPoint, ".");
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:RES:VOLT " + text);
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:ISO21848:RES:VOLT " + text);
 			}
 			finally
 			{
@@ -671,8 +670,8 @@ namespace IT6500
 				GlobalVariable.LockSession.WaitOne();
 				string text = this.edtDIN40839UserDefine.Value.ToString();
 				text = text.Replace(this.FsDecimalPoint, ".");
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:STAR:DIN40839:VOLT USER_");
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:STAR:DIN40839:VOLT:STAR:LEV " + text + "V");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:STAR:DIN40839:VOLT USER_");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CARW:STAR:DIN40839:VOLT:STAR:LEV " + text + "V");
 			}
 			finally
 			{
@@ -730,7 +729,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "DCR:STAT 1");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "DCR:STAT 1");
 			}
 			finally
 			{
@@ -777,7 +776,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "DCR:STAT 0");
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "DCR:STAT 0");
 			}
 			finally
 			{
@@ -801,7 +800,7 @@ namespace IT6500
 				GlobalVariable.LockSession.WaitOne();
 				string text = this.edtDCRCapacity.Value.ToString();
 				text = text.Replace(this.FsDecimalPoint, ".");
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "DCR:BATT:CAPA " + text);
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "DCR:BATT:CAPA " + text);
 			}
 			finally
 			{
@@ -843,7 +842,7 @@ namespace IT6500
 		private void btnDCRTrig_Click(object sender, EventArgs e)
 		{
 			this.SetDCRRunFormStatue(true);
-			this.IteVirtualLayerClass.ItePow_SetTrigger(this.FiHardwareAddr);
+			IteVirtualLayerClass.ItePow_SetTrigger(this.FiHardwareAddr);
 			this.DelayMS(1000u);
 			this.pltDCR.ClearAllData();
 			this.pltDCR.get_Channel(0).ResetElapsedStartTime();
@@ -891,7 +890,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.ItePow_SetVoltage(this.FiHardwareAddr, "", this.edtSetVValue.Value.ToString());
+				IteVirtualLayerClass.ItePow_SetVoltage(this.FiHardwareAddr, "", this.edtSetVValue.Value.ToString());
 				// The knob is moved under FbFirstRun so its own change handler does not send the
 				// same set-point a second time.
 				this.FbFirstRun = true;
@@ -919,7 +918,7 @@ namespace IT6500
 			try
 			{
 				GlobalVariable.LockSession.WaitOne();
-				this.IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "POW " + this.edtSetWValue.Value.ToString());
+				IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "POW " + this.edtSetWValue.Value.ToString());
 				this.FbFirstRun = true;
 				this.knobSetWValue.Position = this.edtSetWValue.Value;
 				this.FbFirstRun = false;

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 
 using PV6500;
 
-using HardDriver;
 
-using IT6500.Units;
 
 namespace IT6500
 {

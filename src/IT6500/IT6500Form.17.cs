@@ -6,10 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Collections.Generic;
 using Microsoft.Win32;
 using IT9000InterfaceDll;
-using IT9000InterfaceDll.Data.Interface;
-using IT9000InterfaceDll.Data.Entity;
 using DevComponents.DotNetBar.Controls;
-using ILN2;
 
 
 namespace IT6500

@@ -552,6 +552,7 @@ namespace IT6500
             this.rdbDIN40839UserDefine.TabIndex = 109;
             this.rdbDIN40839UserDefine.Text = "User-Define";
             this.rdbDIN40839UserDefine.UseVisualStyleBackColor = false;
+            this.rdbDIN40839UserDefine.Click += new System.EventHandler(this.rdbDIN40839UserDefine_Click);
             // 
             // rdbDIN4083912V
             // 

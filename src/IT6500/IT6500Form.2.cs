@@ -144,8 +144,6 @@ namespace IT6500
             catch { }
         }
 
-        private delegate void UpdateMeterValue();
-        private delegate void UpdateCommnuicationError();
 
         /// <summary>
         /// Background polling loop. Each pass holds LockSession for the whole batch of queries,
@@ -412,7 +410,6 @@ namespace IT6500
             superTabCar.Enabled = !bRun;
         }
 
-        private delegate void UpdateSetValue(int iMode, double fV, double fA, double fW);
         /// <summary>
         /// Runs on the UI thread. iMode 0, 1 and 2 update only the voltage, current or power
         /// setting. Any other value, such as the 3 used by ProgramThread, updates all three.
@@ -461,7 +458,6 @@ namespace IT6500
             CloseOutput();
         }
 
-        private delegate void UpdateCurrentRow(int iRow);
         private void updateScanThread()
         {            
             StopScanRun();

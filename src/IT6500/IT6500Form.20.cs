@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using AxiPlotLibrary;
 using AxisAnalogLibrary;
 using DevComponents.DotNetBar;
-using InitialControlFunction;
-using IT9000DataSwitch;
 
 namespace IT6500
 {

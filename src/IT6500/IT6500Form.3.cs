@@ -315,8 +315,8 @@ namespace IT6500
                     WaveData WaveData = new WaveData();
                     WaveData.fVolt = Convert.ToDouble(grdWave.Rows[i].Cells[1].Value.ToString());
                     WaveData.fCurr = Convert.ToDouble(grdWave.Rows[i].Cells[2].Value.ToString());
-                    WaveData.fDelay = Convert.ToDouble(grdWave.Rows[i].Cells[3].Value.ToString());
-                    WaveData.fSlope = Convert.ToDouble(grdWave.Rows[i].Cells[4].Value.ToString());
+                    WaveData.fSlope = Convert.ToDouble(grdWave.Rows[i].Cells[3].Value.ToString());
+                    WaveData.fDelay = Convert.ToDouble(grdWave.Rows[i].Cells[4].Value.ToString());
 
                     FSetParamter.lWaveDataList.Add(WaveData);
                 }

@@ -1,9 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using IT6500.Properties;
-using PV6500.It6500Dependency;
-using PV6500.It6500Dependency.Model;
 
 namespace IT6500
 {

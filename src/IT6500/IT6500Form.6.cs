@@ -1,12 +1,8 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using AnalogAccess;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Charts;
-using DigitalAccess;
-using DigitalAccessProject;
 
 namespace IT6500
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
-using AlritecCommonUtils;
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using PV6500;
 
@@ -13,14 +11,6 @@ namespace IT6500
 {
     public partial class IT6500Form : Form
     {
-        private int FiHardwareAddr;
-        private Dictionary<string, string> FlanguageList;
-        private DeviceFunction FCurrentDeviceFunction;
-        private bool FbFirstRun;
-        private CMeasureData FcMeasureData;
-        private CMaxMinValue FcMaxMinValue;
-        private Dictionary<int, MergeCellsInformation> FlMergeCellsInfoList;
-        private string FsDecimalPoint;
 
         /// <summary>
         /// Sets the allowed range of each sequence-grid column from the instrument's own MAX and
@@ -450,22 +440,5 @@ namespace IT6500
             }
         } //end SetListData
 
-        private AxisDigitalLibrary.AxiSwitchToggleX switchOutputOnOff;
-        private AxisDigitalLibrary.AxiSwitchToggleX switchListOnOff;
-        private System.Windows.Forms.ComboBox cbxFileIndex;
-        private AxisDigitalLibrary.AxiIntegerOutputX edtListRunTimes;
-        private RowMergeView grdList;
-        private System.Windows.Forms.Button btnDownLoadWaveFile;
-        private DevComponents.DotNetBar.ButtonX btnWaveListTrig;
-        private System.Windows.Forms.Button btnWaveListDownLoad;
-        private AxisDigitalLibrary.AxiLedRectangleX ledTrig;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colWaveVoltage;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colWaveCurrent;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colWaveSlope;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colWaveDelay;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colWaveLoadCurrent;
-        private System.Windows.Forms.RadioButton rdbDCROn;
-        private System.Windows.Forms.RadioButton rdbDCROff;
-        public AxisAnalogLibrary.AxiAnalogOutputX edtDCRCapacity;
     }
 }

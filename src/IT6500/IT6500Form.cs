@@ -1,4 +1,3 @@
-using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
-using it9k;
 namespace IT6500
 {
     public partial class IT6500Form : Form
@@ -194,7 +192,7 @@ namespace IT6500
         private ButtonX btnHotKey3;
         private ButtonX btnHotKey2;
         private ButtonX btnHotKey1;
-        private RowMergeView grdList;
+        private MyControl.RowMergeView grdList;
         private DataGridViewIntegerInputColumn colSeq;
         private DataGridViewDoubleInputColumn colListVolage;
         private DataGridViewDoubleInputColumn colListCurrent;
@@ -344,15 +342,15 @@ namespace IT6500
         private DataGridViewDoubleInputColumn colPVSIMVoltage;
         private DataGridViewDoubleInputColumn colPVSIMCurrent;
         private System.Windows.Forms.DataGridViewComboBoxColumn colScanType;
-        private DataGridViewDoubleInputColumn colScanStart;
-        private DataGridViewDoubleInputColumn colScanEnd;
-        private DataGridViewDoubleInputColumn colScanStep;
-        private DataGridViewDoubleInputColumn colScanDelay;
+        private DataGridViewDoubleInputColumn dataGridViewDoubleInputColumn7;
+        private DataGridViewDoubleInputColumn dataGridViewDoubleInputColumn8;
+        private DataGridViewDoubleInputColumn dataGridViewDoubleInputColumn9;
+        private DataGridViewDoubleInputColumn dataGridViewDoubleInputColumn10;
         private DataGridViewIntegerInputColumn colScanLoop;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colGONGStep;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private System.Windows.Forms.DataGridViewComboBoxColumn colMode;
-        private DataGridViewDoubleInputColumn colGONGSetVValue;
-        private DataGridViewDoubleInputColumn colGONGSetAValue;
+        private DataGridViewDoubleInputColumn dataGridViewDoubleInputColumn15;
+        private DataGridViewDoubleInputColumn dataGridViewDoubleInputColumn16;
         private System.Windows.Forms.DataGridViewComboBoxColumn colType;
         private DataGridViewDoubleInputColumn colMax;
         private DataGridViewDoubleInputColumn colMin;

@@ -9,7 +9,6 @@ using System.IO ;           //用到文件类的Class时必须using该字段
 using System.Text.RegularExpressions;   //用到RegEx以检查IP地址的格式是否正确，需要using此字段
 using System.Threading;
 
-using CTS;
 using Microsoft.Win32;
 
 
@@ -405,6 +404,7 @@ namespace IT6500
             FbFirstRun = false;
 
             btnSimulationTestOfAutomobileTrig.Enabled = true;
+            panDIN40839.Enabled = true;
 
             SetSimulationTestOfAutomobileEnabled(true);
 

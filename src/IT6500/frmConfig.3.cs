@@ -12,7 +12,7 @@ namespace IT6500
         /// throughout so that setting radio buttons here does not send commands to the instrument
         /// through the click handlers.
         /// </summary>
-        public frmConfig(int iHardwareAddr, Dictionary<string, string> languageList, bool bLoad, IT6500.IT6500Form fm, string sDecimalPoint)
+        public frmConfig(int iHardwareAddr, Dictionary<string, string> languageList, bool bLoad, IT6500Form fm, string sDecimalPoint)
         {
             InitializeComponent();
 

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using IT9000Interface;
 
 namespace IT6500
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AxisUtil;
 
 namespace IT6500
 {
