@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Xunit;
+
+namespace IT6500.Tests
+{
+    public class StartTests
+    {
+        // J1: the standalone start, with no argument and with each option.
+        [Theory]
+        [InlineData("")]
+        [InlineData("/ontop")]
+        [InlineData("/OnTop /Demo")]
+        public void StandaloneStartShowsTheMainWindow(string sArgs)
+        {
+            string sExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IT6500.exe");
+            ProcessStartInfo oStart = new ProcessStartInfo("mono", "\"" + sExe + "\" " + sArgs);
+            oStart.UseShellExecute = false;
+            oStart.RedirectStandardError = true;
+            oStart.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process oProcess = Process.Start(oStart))
+            {
+                Thread.Sleep(8000);
+                Assert.False(oProcess.HasExited, oProcess.HasExited ? oProcess.StandardError.ReadToEnd() : "");
+                oProcess.Kill();
+            }
+        }
+
+        // J1, J5: the standalone window starts offline, in English, and /ontop keeps it on top.
+        [Fact]
+        public void StandaloneWindowStartsOfflineInEnglish()
+        {
+            using (MainWindow window = new MainWindow(Ui.Run(() =>
+            {
+                IT6500Form form = new IT6500Form(true, false);
+                form.Show();
+                return form;
+            })))
+            {
+                Ui.WaitFor(() => window.Field("FlanguageList") != null);
+                Assert.True(Ui.Run(() => window.Form.TopMost));
+                Assert.Equal("OnLine", Ui.Run(() => window.Control<ButtonItem>("btnOnLine").Text));
+                Assert.Equal("Output On", Ui.Run(() => window.Control<Label>("lblOutputOn").Text));
+                Assert.True(Ui.Run(() => window.Control<ButtonItem>("btnOnLine").Enabled));
+                Assert.False(Ui.Run(() => window.Control<ButtonItem>("btnOffLine").Enabled));
+                Assert.False(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
+            }
+        }
+
+        // J6, J7: online the meters follow the instrument and the model's tabs show; offline the
+        // polling stops and the form is locked again.
+        [Fact]
+        public void OnlineMeasuresAndOfflineStops()
+        {
+            using (MainWindow window = new MainWindow())
+            {
+                window.Online();
+                Assert.True(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
+                Assert.True(Ui.Run(() => window.Control<SuperTabItem>("tabBattery").Visible));
+                Assert.True(Ui.Run(() => window.Control<SuperTabItem>("tabDCR").Visible));
+                Assert.False(Ui.Run(() => window.Control<SuperTabItem>("tabList").Visible));
+
+                window.Call("OpenOutput");
+                Ui.WaitFor(() => window.Control<AxisAnalogLibrary.AxiSevenSegmentAnalogX>("edtMeasureV").Value > 0);
+                Assert.Equal(Instrument.Number("VOLT?"), Ui.Run(() => window.Control<AxisAnalogLibrary.AxiSevenSegmentAnalogX>("edtMeasureV").Value), 3);
+                window.Call("CloseOutput");
+
+                window.Click("btnOffLine_Click");
+                Assert.Null(window.Field("FReadMeterDataThread"));
+                Assert.True(Ui.Run(() => window.Control<ButtonItem>("btnOnLine").Enabled));
+                Assert.False(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
+            }
+        }
+    }
+}
