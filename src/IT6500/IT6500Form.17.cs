@@ -912,6 +912,7 @@ namespace IT6500
 			this.grdPVSIMList.Location = new System.Drawing.Point(0, 231);
 			this.grdPVSIMList.MultiSelect = false;
 			this.grdPVSIMList.Name = "grdPVSIMList";
+			this.grdPVSIMList.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPVSIMList_CellEndEdit);
 			this.grdPVSIMList.RowHeadersVisible = false;
 			this.grdPVSIMList.RowHeadersWidth = 50;
 			this.grdPVSIMList.RowTemplate.Height = 23;

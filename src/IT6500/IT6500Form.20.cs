@@ -293,6 +293,7 @@ namespace IT6500
             popList.Font = new Font("Calibri", 9f);
             popList.Items.AddRange(new ToolStripItem[] { popAppendSeq, popDeleteSeq, toolStripMenuItem1, popAppendLine, popInsertLine, popDeleteLine });
             popList.Name = "popList";
+            popList.Opening += new System.ComponentModel.CancelEventHandler(popList_Opening);
             popList.Size = new Size(140, 120);
             popAppendSeq.Name = "popAppendSeq";
             popAppendSeq.Size = new Size(0x8b, 0x16);

@@ -118,12 +118,6 @@ namespace IT6500
             int iStartRow = 0;
             int iEndRow = 0;
             GetCurrSeqStartEndRow(iSeq, ref iStartRow, ref iEndRow);
-            // popList_Opening, which would apply isCanAddListRow, is not wired.
-            if (iEndRow - iStartRow + 1 >= 10)
-            {
-                return;
-            }
-
             int iRow = bInsert ? grdList.CurrentRow.Index : iEndRow + 1;
             grdList.Rows.Insert(iRow, 1);
             SetListDownAdvGridDefault(iRow, 1);
