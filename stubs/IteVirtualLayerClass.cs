@@ -177,9 +177,16 @@ namespace IT6500
             return Call(iAddr, "SEQ:EDIT " + sSeq, false, null);
         }
 
-        public static int ItePow_SetSeqStepAct(int iAddr, string sCount)
+        // The active steps come as a mask, bit i for step i + 1; the sequence runs that many steps.
+        public static int ItePow_SetSeqStepAct(int iAddr, string sMask)
         {
-            return Call(iAddr, "SEQ:STEP:COUN " + sCount, false, null);
+            int iSteps = 0;
+            long lMask;
+            for (long.TryParse(sMask, out lMask); lMask > 0; lMask >>= 1)
+            {
+                iSteps += (int)(lMask & 1);
+            }
+            return Call(iAddr, "SEQ:STEP:COUN " + iSteps, false, null);
         }
 
         public static int ItePow_SetSeqVolt(int iAddr, string sStep, string sValue)
