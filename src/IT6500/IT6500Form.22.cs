@@ -63,7 +63,7 @@ namespace IT6500
 
         /// <summary>
         /// Reads the captions of one language from Language.xml, laid out as
-        /// Languages/Language[@Name]/Item[@Key,@Value]. An unknown language gives null.
+        /// Languages/Language[@Name]/Item[@Key,@Value]. An unknown language keeps the current list.
         /// </summary>
         private Dictionary<string, string> ReadUILanguage(string sXmlPath, string sLanguage)
         {
@@ -82,7 +82,7 @@ namespace IT6500
                 }
                 return lLanguageList;
             }
-            return null;
+            return FlanguageList;
         }
 
         private void SetOnLineMode(bool bOnLine)

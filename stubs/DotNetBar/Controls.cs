@@ -108,9 +108,12 @@ namespace DevComponents.DotNetBar.Controls
     // text that is not a number keeps the old value.
     internal class NumericInputCell : DataGridViewTextBoxCell
     {
-        public override Type EditType
+        // The grid shares one text box among its text columns, so the key filter checks the column.
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            get { return typeof(NumericEditingControl); }
+            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            DataGridView.EditingControl.KeyPress -= FilterKey;
+            DataGridView.EditingControl.KeyPress += FilterKey;
         }
 
         public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
@@ -139,17 +142,14 @@ namespace DevComponents.DotNetBar.Controls
             DataGridViewDoubleInputColumn dc = OwningColumn as DataGridViewDoubleInputColumn;
             return dc != null ? d.ToString(dc.DisplayFormat) : Math.Round(d).ToString();
         }
-    }
 
-    // Accepts only digits, the minus sign and, in a double column, the decimal and group separators.
-    internal class NumericEditingControl : DataGridViewTextBoxEditingControl
-    {
-        protected override void OnKeyPress(KeyPressEventArgs e)
+        // Accepts only digits, the minus sign and, in a double column, the decimal and group separators.
+        private static void FilterKey(object sender, KeyPressEventArgs e)
         {
+            DataGridViewColumn column = ((IDataGridViewEditingControl)sender).EditingControlDataGridView.CurrentCell.OwningColumn;
             NumberFormatInfo f = NumberFormatInfo.CurrentInfo;
-            string signs = EditingControlDataGridView.CurrentCell.OwningColumn is DataGridViewIntegerInputColumn ? "-" : "-" + f.NumberDecimalSeparator + f.NumberGroupSeparator;
-            e.Handled = !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && signs.IndexOf(e.KeyChar) < 0;
-            base.OnKeyPress(e);
+            string signs = column is DataGridViewIntegerInputColumn ? "-" : column is DataGridViewDoubleInputColumn ? "-" + f.NumberDecimalSeparator + f.NumberGroupSeparator : null;
+            e.Handled = signs != null && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && signs.IndexOf(e.KeyChar) < 0;
         }
     }
 }

@@ -44,6 +44,10 @@ namespace IT6500.Tests
 
         public static T Run<T>(Func<T> func)
         {
+            if (!FMarshal.InvokeRequired)
+            {
+                return func();
+            }
             IAsyncResult oResult = FMarshal.BeginInvoke(func);
             if (!oResult.AsyncWaitHandle.WaitOne(60000))
             {
