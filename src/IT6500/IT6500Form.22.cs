@@ -69,9 +69,9 @@ namespace IT6500
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.Load(sXmlPath);
-            foreach (XmlNode xmlLanguage in xmlDoc.DocumentElement.ChildNodes)
+            foreach (XmlNode xmlLanguage in xmlDoc.DocumentElement.SelectNodes("Language"))
             {
-                if (xmlLanguage.Attributes == null || xmlLanguage.Attributes["Name"] == null || xmlLanguage.Attributes["Name"].Value != sLanguage)
+                if (xmlLanguage.Attributes["Name"].Value != sLanguage)
                 {
                     continue;
                 }
