@@ -136,7 +136,7 @@ namespace DevComponents.DotNetBar
 
         internal void OnClick()
         {
-            if (enabled && Click != null)
+            if (Click != null)
             {
                 Click(this, EventArgs.Empty);
             }
