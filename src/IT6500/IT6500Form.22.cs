@@ -149,24 +149,9 @@ namespace IT6500
         {
             bool bFirstRun = FbFirstRun;
             FbFirstRun = true;
-            edtSetVValue.ValueMax = FcMaxMinValue.fMaxVoltage;
-            edtSetVValue.ValueMin = FcMaxMinValue.fMinVoltage;
-            edtSetVValue.Value = FcMaxMinValue.fSetVoltage;
-            knobSetVValue.PositionMax = FcMaxMinValue.fMaxVoltage;
-            knobSetVValue.PositionMin = FcMaxMinValue.fMinVoltage;
-            knobSetVValue.Position = FcMaxMinValue.fSetVoltage;
-            edtSetAValue.ValueMax = FcMaxMinValue.fMaxCurrent;
-            edtSetAValue.ValueMin = FcMaxMinValue.fMinCurrent;
-            edtSetAValue.Value = FcMaxMinValue.fSetCurrent;
-            knobSetAValue.PositionMax = FcMaxMinValue.fMaxCurrent;
-            knobSetAValue.PositionMin = FcMaxMinValue.fMinCurrent;
-            knobSetAValue.Position = FcMaxMinValue.fSetCurrent;
-            edtSetWValue.ValueMax = FcMaxMinValue.fMaxPower;
-            edtSetWValue.ValueMin = FcMaxMinValue.fMinPower;
-            edtSetWValue.Value = FcMaxMinValue.fSetPower;
-            knobSetWValue.PositionMax = FcMaxMinValue.fMaxPower;
-            knobSetWValue.PositionMin = FcMaxMinValue.fMinPower;
-            knobSetWValue.Position = FcMaxMinValue.fSetPower;
+            SetSetPointRange(edtSetVValue, knobSetVValue, FcMaxMinValue.fMaxVoltage, FcMaxMinValue.fMinVoltage, FcMaxMinValue.fSetVoltage);
+            SetSetPointRange(edtSetAValue, knobSetAValue, FcMaxMinValue.fMaxCurrent, FcMaxMinValue.fMinCurrent, FcMaxMinValue.fSetCurrent);
+            SetSetPointRange(edtSetWValue, knobSetWValue, FcMaxMinValue.fMaxPower, FcMaxMinValue.fMinPower, FcMaxMinValue.fSetPower);
             FbFirstRun = bFirstRun;
 
             colProgramSetVValue.MaxValue = FcMaxMinValue.fMaxVoltage;
@@ -179,6 +164,16 @@ namespace IT6500
             colListVolage.MinValue = FcMaxMinValue.fMinVoltage;
             colListCurrent.MaxValue = FcMaxMinValue.fMaxCurrent;
             colListCurrent.MinValue = FcMaxMinValue.fMinCurrent;
+        }
+
+        private void SetSetPointRange(AxisAnalogLibrary.AxiAnalogOutputX edtValue, AxisAnalogLibrary.AxiKnobX knobValue, double fMax, double fMin, double fValue)
+        {
+            edtValue.ValueMax = fMax;
+            edtValue.ValueMin = fMin;
+            edtValue.Value = fValue;
+            knobValue.PositionMax = fMax;
+            knobValue.PositionMin = fMin;
+            knobValue.Position = fValue;
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace IT6500.Tests
         public void BatteryTestStopsAtItsLimit(bool bCharge, string sStop, string sLimit, double fLimit)
         {
             AllOff();
-            Write("LOAD:CURR 0");
+            Instrument.Write("LOAD:CURR 0");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
@@ -80,7 +80,7 @@ namespace IT6500.Tests
                 Assert.True(Ui.Run(() => bCharge ? window.Control<AxiSevenSegmentClockX>("edtBatteryRunTime").Seconds
                     : window.Control<AxiSevenSegmentAnalogX>("edtBatteryAH").Value) >= fLimit);
                 Assert.False(Instrument.OutputOn);
-                Write("LOAD 0");
+                Instrument.Write("LOAD 0");
             }
         }
 
@@ -92,12 +92,12 @@ namespace IT6500.Tests
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
-                Write("OUTP 0", "RES 5", "VOLT 10", "CURR 5", "VOLT:PROT 1", "VOLT:PROT:STAT 1", "OUTP 1");
+                Instrument.Write("OUTP 0", "RES 5", "VOLT 10", "CURR 5", "VOLT:PROT 1", "VOLT:PROT:STAT 1", "OUTP 1");
                 Ui.WaitFor(() => window.Control<ButtonItem>("btnClearProtect").Enabled);
                 Assert.Equal(new[] { "A protection is active: clear it before running." }, window.ClickMessages("btnBatteryRun_Click"));
                 Assert.Equal("Run", Ui.Run(() => window.Control<ButtonX>("btnBatteryRun").Text));
                 Assert.Null(window.Field("FBatteryThread"));
-                Write("VOLT:PROT:STAT 0", "VOLT:PROT 60");
+                Instrument.Write("VOLT:PROT:STAT 0", "VOLT:PROT 60");
                 AllOff();
             }
         }
@@ -134,7 +134,7 @@ namespace IT6500.Tests
         public void Iso16750ResetRunsAndUnlocksAtTheEnd()
         {
             AllOff();
-            Write("CARW:ISO16750:RES:VOLT 10");
+            Instrument.Write("CARW:ISO16750:RES:VOLT 10");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
@@ -174,7 +174,7 @@ namespace IT6500.Tests
         public void Din40839OnAgainAndUserDefine()
         {
             AllOff();
-            Write("CARW:STAR:DIN40839:VOLT 12V");
+            Instrument.Write("CARW:STAR:DIN40839:VOLT 12V");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
@@ -192,18 +192,18 @@ namespace IT6500.Tests
         private static void FillBattery()
         {
             AllOff();
-            Write("BATT:CAP:CLE", "VOLT 4.15", "CURR 20", "LOAD:CURR 20", "LOAD 1", "OUTP 1");
+            Instrument.Write("BATT:CAP:CLE", "VOLT 4.15", "CURR 20", "LOAD:CURR 20", "LOAD 1", "OUTP 1");
             Ui.WaitFor(() => Math.Abs(Instrument.Number("FETC:CURR?")) < 0.3, 60000);
-            Write("OUTP 0", "LOAD 0", "LOAD:CURR 0");
+            Instrument.Write("OUTP 0", "LOAD 0", "LOAD:CURR 0");
         }
 
         // Switches the output, list, load, DCR and every automotive profile off and clears the protections.
         private static void AllOff()
         {
-            Write("OUTP 0", "OUTP:LIST 0", "LOAD 0", "PROT:CLE", "DCR:STAT 0");
+            Instrument.Write("OUTP 0", "OUTP:LIST 0", "LOAD 0", "PROT:CLE", "DCR:STAT 0");
             foreach (object[] arrProfile in Profiles)
             {
-                Write(arrProfile[1] + " 0");
+                Instrument.Write(arrProfile[1] + " 0");
             }
         }
 
@@ -230,12 +230,5 @@ namespace IT6500.Tests
             return ((double[])Ui.Get(window.Control<AxiPlotLibrary.AxiPlotX>(sPlot).get_Channel(iChannel), "Y")).Max();
         }
 
-        private static void Write(params string[] arrCommands)
-        {
-            foreach (string sCommand in arrCommands)
-            {
-                Instrument.Write(sCommand);
-            }
-        }
     }
 }

@@ -279,11 +279,8 @@ namespace IT6500.Tests
 
         private static void Reset()
         {
-            foreach (string sCommand in new[] { "OUTP 0", "OUTP:LIST 0", "VOLT:PROT:STAT 0", "CURR:PROT:STAT 0", "POW:PROT:STAT 0", "LOAD:CURR:PROT:STAT 0",
-                "LOAD:POW:PROT:STAT 0", "PROT:CLE", "LOAD 0", "RES 5", "VOLT 1", "CURR 5", "POW 1200" })
-            {
-                Instrument.Write(sCommand);
-            }
+            Instrument.Write("OUTP 0", "OUTP:LIST 0", "VOLT:PROT:STAT 0", "CURR:PROT:STAT 0", "POW:PROT:STAT 0", "LOAD:CURR:PROT:STAT 0",
+                "LOAD:POW:PROT:STAT 0", "PROT:CLE", "LOAD 0", "RES 5", "VOLT 1", "CURR 5", "POW 1200");
         }
 
         private static MainWindow OnlineWindow()
@@ -296,10 +293,7 @@ namespace IT6500.Tests
 
         private static void TripOvp(MainWindow window)
         {
-            foreach (string sCommand in new[] { "VOLT:PROT:STAT 1", "VOLT:PROT 5", "VOLT 10", "OUTP 1" })
-            {
-                Instrument.Write(sCommand);
-            }
+            Instrument.Write("VOLT:PROT:STAT 1", "VOLT:PROT 5", "VOLT 10", "OUTP 1");
             Ui.WaitFor(() => window.Control<AxiLedRectangleX>("ledOV").Active && window.Control<ButtonItem>("btnClearProtect").Enabled);
         }
 

@@ -263,9 +263,12 @@ namespace IT6500.Tests
             return double.Parse(Query(sQuery), System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        public static void Write(string sCommand)
+        public static void Write(params string[] arrCommands)
         {
-            Assert.Equal(1, IteVirtualLayerClass.IteDC_WriteCmd(Address, sCommand));
+            foreach (string sCommand in arrCommands)
+            {
+                Assert.Equal(1, IteVirtualLayerClass.IteDC_WriteCmd(Address, sCommand));
+            }
         }
 
         public static bool OutputOn

@@ -85,7 +85,7 @@ namespace IT6500.Tests
         [Fact]
         public void WaveStepDownloadsToSequenceOneAndLoadsBack()
         {
-            Write("OUTP:LIST 0", "SEQ:EDIT 1", "SEQ:STEP:COUN 0", "SEQ:VOLT 1,0");
+            Instrument.Write("OUTP:LIST 0", "SEQ:EDIT 1", "SEQ:STEP:COUN 0", "SEQ:VOLT 1,0");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
@@ -121,7 +121,7 @@ namespace IT6500.Tests
         [Fact]
         public void WaveListTrigPlaysTheListUntilTheTriggerEnds()
         {
-            Write("OUTP 0", "OUTP:LIST 0", "VOLT:PROT:STAT 0", "PROT:CLE", "RES 5", "POW 1200", "SEQ:EDIT 1", "SEQ:STEP:COUN 1", "SEQ:VOLT 1,5", "SEQ:CURR 1,2", "SEQ:WIDT 1,3", "LIST:EDIT 1", "LIST:SEQ:COUN 0");
+            Instrument.Write("OUTP 0", "OUTP:LIST 0", "VOLT:PROT:STAT 0", "PROT:CLE", "RES 5", "POW 1200", "SEQ:EDIT 1", "SEQ:STEP:COUN 1", "SEQ:VOLT 1,5", "SEQ:CURR 1,2", "SEQ:WIDT 1,3", "LIST:EDIT 1", "LIST:SEQ:COUN 0");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
@@ -157,7 +157,7 @@ namespace IT6500.Tests
         [InlineData("btnListTrig_Click", "btnListTrig")]
         public void TrigIsRefusedWhileAProtectionIsActive(string sHandler, string sButton)
         {
-            Write("OUTP 0", "PROT:CLE", "RES 5", "CURR 5", "VOLT 10", "VOLT:PROT 1", "VOLT:PROT:STAT 1", "OUTP 1");
+            Instrument.Write("OUTP 0", "PROT:CLE", "RES 5", "CURR 5", "VOLT 10", "VOLT:PROT 1", "VOLT:PROT:STAT 1", "OUTP 1");
             try
             {
                 using (MainWindow window = new MainWindow())
@@ -172,7 +172,7 @@ namespace IT6500.Tests
             }
             finally
             {
-                Write("VOLT:PROT:STAT 0", "PROT:CLE");
+                Instrument.Write("VOLT:PROT:STAT 0", "PROT:CLE");
             }
         }
 
@@ -180,7 +180,7 @@ namespace IT6500.Tests
         [Fact]
         public void ListMenuEditsSequencesAndDownLoadSendsThem()
         {
-            Write("SEQ:EDIT 1", "SEQ:STEP:COUN 0", "SEQ:EDIT 2", "SEQ:STEP:COUN 0", "LIST:EDIT 1", "LIST:REP 1", "LIST:LINK 0", "LIST:SEQ:REP 1,1", "LIST:SEQ:REP 2,1");
+            Instrument.Write("SEQ:EDIT 1", "SEQ:STEP:COUN 0", "SEQ:EDIT 2", "SEQ:STEP:COUN 0", "LIST:EDIT 1", "LIST:REP 1", "LIST:LINK 0", "LIST:SEQ:REP 1,1", "LIST:SEQ:REP 2,1");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
@@ -302,14 +302,6 @@ namespace IT6500.Tests
                 Assert.Empty(Ui.Messages(() => window.Call("LoadXMLToParamter", sFile)));
                 Assert.StartsWith("60.000V/", Ui.Run(() => window.Control<ButtonX>("btnHotKey1").Text));
                 Assert.Equal("1|60|1|50|1", Rows(window.Control<DataGridView>("grdProgram"), 5));
-            }
-        }
-
-        private static void Write(params string[] arrCommands)
-        {
-            foreach (string sCommand in arrCommands)
-            {
-                Instrument.Write(sCommand);
             }
         }
 
