@@ -279,6 +279,7 @@ namespace IT6500
 
         // Upper-cases the header and folds every long-form node to its short form (first four letters, or three
         // when the fourth is a vowel: POWER = POW, CARWAVE = CARW, STATIC = STAT); the argument loses its blanks.
+        // A node ending in MAX or MIN stays whole, so UBMAX and UBMIN do not both become UBM.
         private static string Fold(string sCmd, out string sArg, out bool bQuery)
         {
             string sText = sCmd.Trim();
@@ -289,7 +290,7 @@ namespace IT6500
             string[] arrNode = sText.Substring(0, iEnd).Trim(':').ToUpperInvariant().Split(':');
             for (int i = 0; i < arrNode.Length; i++)
             {
-                if (arrNode[i].Length > 4)
+                if (arrNode[i].Length > 4 && !Regex.IsMatch(arrNode[i], "M(AX|IN)$"))
                 {
                     arrNode[i] = arrNode[i].Substring(0, "AEIOU".IndexOf(arrNode[i][3]) < 0 ? 4 : 3);
                 }
@@ -331,6 +332,16 @@ namespace IT6500
             sArg = sArg.Replace(',', '.');
             sArg = FdicWord.TryGetValue(sArg.ToUpperInvariant(), out sWord) ? sWord : sArg;
             sArg = sHeader.EndsWith(":LEV") ? sArg.TrimEnd('V', 'v') : sArg;
+            // A number outside the MIN..MAX of a header with a modelled range is refused ("data out of range");
+            // the header keeps its value.
+            double fValue;
+            string sRange = Entry(sHeader) ?? "";
+            string[] arrRange = Model(sHeader);
+            if (sRange.Contains(",") && double.TryParse(sArg, NumberStyles.Float, CultureInfo.InvariantCulture, out fValue)
+                && (fValue < Num(arrRange[0]) || fValue > Num(arrRange[1])))
+            {
+                return "";
+            }
             if (sHeader == "SEQ:EDIT" || sHeader == "SEQ:REC")
             {
                 FiSeq = int.Parse(sArg);
@@ -511,14 +522,8 @@ namespace IT6500
         // { min, max, default } of a header; a header ending in MAX or PROT defaults to the maximum, MIN to the minimum.
         private static string[] Model(string sHeader)
         {
-            string sEntry;
+            string sEntry = Entry(sHeader);
             string[] arrNode = sHeader.Split(':');
-            if (!FdicModel.TryGetValue(sHeader, out sEntry))
-            {
-                for (int i = arrNode.Length - 1; i >= 0 && !FdicModel.TryGetValue(arrNode[i], out sEntry); i--)
-                {
-                }
-            }
             if (sHeader.StartsWith("CARW") && sHeader.EndsWith(":VOLT") && !sHeader.Contains(":RES:"))
             {
                 sEntry = "12V";
@@ -531,6 +536,20 @@ namespace IT6500
             string sLast = arrNode[arrNode.Length - 1];
             arrPart[2] = sLast == "MAX" || sLast == "PROT" ? arrPart[1] : sLast == "MIN" ? arrPart[0] : arrPart[2];
             return arrPart;
+        }
+
+        // The model entry of the header itself, else of its nodes searched from the last; null when none has one.
+        private static string Entry(string sHeader)
+        {
+            string sEntry;
+            string[] arrNode = sHeader.Split(':');
+            if (!FdicModel.TryGetValue(sHeader, out sEntry))
+            {
+                for (int i = arrNode.Length - 1; i >= 0 && !FdicModel.TryGetValue(arrNode[i], out sEntry); i--)
+                {
+                }
+            }
+            return sEntry;
         }
 
         private static Dictionary<string, string> Table(string sText)

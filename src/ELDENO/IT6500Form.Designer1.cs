@@ -895,7 +895,7 @@ namespace IT6500
             this.grdGONG.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grdGONG.Size = new System.Drawing.Size(394, 650);
             this.grdGONG.TabIndex = 33;
-            this.grdGONG.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdGONG_CellValidated);
+            this.grdGONG.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdGONG_CellValidated);
             this.grdGONG.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdGONG_EditingControlShowing);
             // 
             // dataGridViewTextBoxColumn1

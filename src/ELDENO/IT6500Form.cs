@@ -479,6 +479,10 @@ namespace IT6500
                         grdProgram.Rows[_iRow].Cells[2].Value = Program.fAValue.ToString();
                         grdProgram.Rows[_iRow].Cells[3].Value = Program.fWValue.ToString();
                         grdProgram.Rows[_iRow].Cells[4].Value = Program.fDelay.ToString();
+                        if (FCurrentDeviceFunction.bLoad)
+                        {
+                            grdProgram.Rows[_iRow].Cells[5].Value = colProgramLoadCurrent.MaxValue;
+                        }
                         
 
                         FSetParamter.ProgramData.lProgramDataList.Add(Program);
@@ -648,6 +652,7 @@ namespace IT6500
                         // first.
                         grdWave.Rows[_iRow].Cells[3].Value = Wave.fSlope;
                         grdWave.Rows[_iRow].Cells[4].Value = Wave.fDelay;
+                        grdWave.Rows[_iRow].Cells[5].Value = colWaveLoadCurrent.MaxValue;
                         FSetParamter.lWaveDataList.Add(Wave);
                     }
 

@@ -770,6 +770,11 @@ namespace IT6500
         /// </summary>
         private void knobSetAValue_OnPositionChange(object sender, EventArgs e)
         {
+            if (FbFirstRun)
+            {
+                return;
+            }
+
             if (FbKeyChangePosition)
             {
                 FbKeyChangePosition = false;

@@ -1062,6 +1062,8 @@ namespace IT6500
                     {
                         if (aryLine.Length != 5)
                         {
+                            dv.Rows.Clear();
+                            sr.Close();
                             MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                             return false;
                         }
@@ -1070,6 +1072,8 @@ namespace IT6500
                     {
                         if (aryLine.Length != 4)
                         {
+                            dv.Rows.Clear();
+                            sr.Close();
                             MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                             return false;
                         }

@@ -833,6 +833,11 @@ namespace IT6500
 
         private void knobSetWValue_OnPositionChange(object sender, EventArgs e)
         {
+            if (FbFirstRun)
+            {
+                return;
+            }
+
             // This only acts when FbKeyChangePosition was set beforehand. The flag is cleared
             // right away so that one change sends just one command.
             if (FbKeyChangePosition)

@@ -102,6 +102,28 @@ namespace IT6500.Tests
             }
         }
 
+        // J20: set values typed before a mode ranges the boxes are out of the instrument's range, which keeps its own.
+        [Fact]
+        public void BatterySetValuesOutOfRangeAreRefused()
+        {
+            AllOff();
+            Instrument.Write("VOLT 10", "CURR 5");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Online();
+                Ui.Run(() =>
+                {
+                    window.Control<AxiAnalogOutputX>("edtBatteryVSet").Value = 100;
+                    window.Control<AxiAnalogOutputX>("edtBatteryISet").Value = 25;
+                });
+                window.Click("btnBatteryRun_Click");
+                Assert.Equal("10,5", Instrument.Query("VOLT?") + "," + Instrument.Query("CURR?"));
+                window.Click("btnBatteryRun_Click");
+                Assert.Equal("Run", Ui.Run(() => window.Control<ButtonX>("btnBatteryRun").Text));
+                AllOff();
+            }
+        }
+
         // J21: DCR On, capacity 2 (bounded by the instrument's maximum), Trig: a reading, and the trigger end stops the thread and unlocks.
         [Fact]
         public void DcrTriggerMeasuresAndUnlocksAtTheEnd()
@@ -166,6 +188,23 @@ namespace IT6500.Tests
                 window.Click("rdb" + sProfile + "Off_Click");
                 Assert.Equal("0", Instrument.Query(sCommand + "?"));
                 Assert.True(Ui.Run(() => !window.Control<ButtonX>("btnSimulationTestOfAutomobileTrig").Enabled && window.Control<ButtonX>("btnBatteryRun").Enabled));
+            }
+        }
+
+        // J23: LV124 E07 Ubmax and Ubmin typed in their boxes stay two values in the instrument.
+        [Fact]
+        public void Lv124UbmaxAndUbminStayApart()
+        {
+            AllOff();
+            using (MainWindow window = new MainWindow())
+            {
+                window.Online();
+                Ui.Run(() =>
+                {
+                    window.Control<AxiAnalogOutputX>("edtLV124E07Ubmax").Value = 16;
+                    window.Control<AxiAnalogOutputX>("edtLV124E07Ubmin").Value = 9;
+                });
+                Assert.Equal("16,9", Instrument.Query("CARW:LV124:E07:UBMAX?") + "," + Instrument.Query("CARW:LV124:E07:UBMIN?"));
             }
         }
 

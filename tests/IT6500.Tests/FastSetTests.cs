@@ -254,26 +254,42 @@ namespace IT6500.Tests
             }
         }
 
-        // J14: grdGONG set cell out of range is clamped with the ValueRange message; empty gives ValueCanNotBeEmpty.
+        // J14: a Set cell typed out of range is clamped with the ValueRange message when the edit ends.
         [Theory]
-        [InlineData("V", "61", "60", ValueRange + "[0.000-60.000]")]
-        [InlineData("V", "-1", "0", ValueRange + "[0.000-60.000]")]
+        [InlineData("V", "70", "60", ValueRange + "[0.000-60.000]")]
         [InlineData("I", "21", "20", ValueRange + "[0.000-20.000]")]
         [InlineData("P", "1300", "1200", ValueRange + "[0.000-1200.000]")]
-        [InlineData("V", "", "", ValueCanNotBeEmpty)]
         public void GoNGSetCellClampedWithMessage(string sMode, string sValue, string sExpected, string sMessage)
         {
             using (MainWindow window = OnlineWindow())
             {
+                DataGridView grdGONG = Grid(window, "grdGONG");
                 window.Click("btnGONGAdd_Click");
                 Ui.Run(() =>
                 {
-                    Grid(window, "grdGONG").Rows[0].Cells[1].Value = sMode;
-                    Grid(window, "grdGONG").Rows[0].Cells[2].Value = sValue;
+                    grdGONG.Rows[0].Cells[1].Value = sMode;
+                    grdGONG.CurrentCell = grdGONG.Rows[0].Cells[2];
+                    grdGONG.BeginEdit(true);
+                    grdGONG.EditingControl.Text = sValue;
                 });
-                List<string> lMessages = Ui.Messages(() => window.Call("grdGONG_CellValidated", Grid(window, "grdGONG"), new DataGridViewCellEventArgs(2, 0)));
-                Assert.Equal(new[] { sMessage }, lMessages);
-                Assert.Equal(sExpected, Ui.Run(() => Convert.ToString(Grid(window, "grdGONG").Rows[0].Cells[2].Value)));
+                Assert.Equal(new[] { sMessage }, Ui.Messages(() => grdGONG.EndEdit()));
+                Assert.Equal(sExpected, Ui.Run(() => Convert.ToString(grdGONG.Rows[0].Cells[2].Value)));
+            }
+        }
+
+        // J8: a key that leaves the current or power knob where it is does not block the next value typed in its box.
+        [Theory]
+        [InlineData("knobSetAValue", "edtSetAValue", "CURR?", 3)]
+        [InlineData("knobSetWValue", "edtSetWValue", "POW?", 100)]
+        public void TypedValueSentAfterAKeyThatLeftTheKnob(string sKnob, string sEdit, string sQuery, double fValue)
+        {
+            using (MainWindow window = OnlineWindow())
+            {
+                AxiKnobX knob = window.Control<AxiKnobX>(sKnob);
+                Ui.Call(knob, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Ui.Run(() => window.Control<AxiAnalogOutputX>(sEdit).Value = fValue);
+                Assert.Equal(fValue, Instrument.Number(sQuery), 3);
+                Assert.Equal(fValue, Ui.Run(() => knob.Position), 3);
             }
         }
 

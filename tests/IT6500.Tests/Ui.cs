@@ -51,9 +51,10 @@ namespace IT6500.Tests
             IAsyncResult oResult = FMarshal.BeginInvoke(func);
             if (!oResult.AsyncWaitHandle.WaitOne(60000))
             {
-                // A form left open blocks the UI thread: close it and say what it was.
+                // A form left open blocks the UI thread: close it and say what it was. A deadlocked
+                // thread answers neither, and the test fails all the same.
                 List<string> lOpen = new List<string>();
-                FMarshal.Invoke(new Action(() =>
+                FMarshal.BeginInvoke(new Action(() =>
                 {
                     foreach (Form form in ListForms())
                     {
@@ -61,7 +62,7 @@ namespace IT6500.Tests
                         lOpen.Add(form.GetType().Name + ": " + (oText != null ? oText.GetValue(form) : form.Text));
                         form.Close();
                     }
-                }));
+                })).AsyncWaitHandle.WaitOne(5000);
                 throw new TimeoutException("UI thread blocked; open: " + string.Join(" | ", lOpen));
             }
             return (T)FMarshal.EndInvoke(oResult);

@@ -53,11 +53,13 @@ namespace IT6500.Tests
         [InlineData("ImportWaveCSV", "grdWave", "1,2,x,1,0.5", "Import failed.---Row[2]Column[3]\r\n")]
         [InlineData("ImportListCSV", "grdList", "1,5,x,0.1,1,1", "Import failed.---Row[2]Column[3]\r\n")]
         [InlineData("ImportPVListCSV", "grdPVSIMList", "1,2,3", "Import failed.\r\nThe file format is incorrect.")]
+        [InlineData("ImportProgramCSV", "grdProgram", "1,1,50,1,0.5\r\n1,2,3", "Import failed.\r\nThe file format is incorrect.")]
         public void BadCsvFailsTheImport(string sImport, string sGrid, string sLine, string sMessage)
         {
             string sFile = TempFile(".csv", "Header", sLine);
             using (MainWindow window = new MainWindow())
             {
+                window.Online();
                 DataGridView grid = window.Control<DataGridView>(sGrid);
                 Ui.Run(() => grid.Rows.Add());
                 List<string> lMessages = Ui.Messages(() => window.Call(sImport, grid, sFile));
@@ -287,6 +289,34 @@ namespace IT6500.Tests
                 });
                 Assert.Empty(Ui.Messages(() => window.Call("LoadXMLToParamter", sFile)));
                 Assert.Equal(sGrids, Rows(grdProgram, 5) + "/" + Rows(grdWave, 5) + "/" + Rows(grdWaveList, 3));
+            }
+        }
+
+        // J22 with J13, J16: loaded program and wave rows get the load current a new row gets, so they run and download.
+        [Fact]
+        public void LoadedProgramRunsAndLoadedWaveDownloads()
+        {
+            string sFile = TempFile(".PV6500");
+            Instrument.Write("VOLT 1", "OUTP:LIST 0", "SEQ:EDIT 1", "SEQ:STEP:COUN 0");
+            using (MainWindow window = new MainWindow())
+            {
+                window.Online();
+                Ui.Run(() =>
+                {
+                    window.Control<DataGridView>("grdProgram").Rows.Add("1", "5", "1", "50", "1", "0.5");
+                    window.Control<DataGridView>("grdProgram").Rows.Add("2", "7", "1", "50", "1", "0.5");
+                    window.Control<DataGridView>("grdWave").Rows.Add("1", 10.0, 1.0, 0.2, 3.0, 0.5);
+                    window.Control<RadioButton>("rdbRunTimesOnce").Checked = true;
+                });
+                Assert.Empty(Ui.Messages(() => window.Call("SaveCurrentSet")));
+                Assert.Empty(Ui.Messages(() => window.Call("SaveParamterToXML", sFile)));
+                Assert.Empty(Ui.Messages(() => window.Call("LoadXMLToParamter", sFile)));
+                window.Click("btnProgramRun_Click");
+                Ui.WaitFor(() => Instrument.Number("VOLT?") == 7);
+                Ui.WaitFor(() => window.Field("FProgramThread") == null, 30000);
+                Assert.Equal(new[] { "Download finished." }, window.ClickMessages("btnDownLoadWaveFile_Click"));
+                Instrument.Write("SEQ:REC 1");
+                Assert.Equal("1,10", Query("SEQ:STEP:COUN?", "SEQ:VOLT? 1"));
             }
         }
 
