@@ -335,9 +335,8 @@ namespace IT6500
             // A number outside the MIN..MAX of a header with a modelled range is refused ("data out of range");
             // the header keeps its value.
             double fValue;
-            string sRange = Entry(sHeader) ?? "";
-            string[] arrRange = Model(sHeader);
-            if (sRange.Contains(",") && double.TryParse(sArg, NumberStyles.Float, CultureInfo.InvariantCulture, out fValue)
+            string[] arrRange = (Entry(sHeader) ?? "").Split(',');
+            if (arrRange.Length == 3 && double.TryParse(sArg, NumberStyles.Float, CultureInfo.InvariantCulture, out fValue)
                 && (fValue < Num(arrRange[0]) || fValue > Num(arrRange[1])))
             {
                 return "";
