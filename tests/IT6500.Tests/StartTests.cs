@@ -56,6 +56,8 @@ namespace IT6500.Tests
         [Fact]
         public void OnlineMeasuresAndOfflineStops()
         {
+            // A set point the resistive load reaches without the current limit, whatever an earlier test left.
+            Instrument.Write("RES 5", "VOLT 5", "CURR 5");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
