@@ -254,6 +254,7 @@ namespace IT6500
 
                     if (valueData.Length != 5)
                     {
+                        dv.Rows.Clear();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                         return false;
                     }

@@ -85,6 +85,7 @@ namespace IT6500
                     // count aborts the import.
                     if (splitStr.Length != 2)
                     {
+                        dv.Rows.Clear();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"] );
                         return false;
                     }

@@ -49,10 +49,10 @@ namespace IT6500.Tests
 
         // J15: a wrong field count or a non-number fails the import with its message and leaves the grid empty.
         [Theory]
-        [InlineData("ImportWaveCSV", "grdWave", "1,2,3,4", "Import failed.\r\nThe file format is incorrect.")]
+        [InlineData("ImportWaveCSV", "grdWave", "5,1,0.1,1,1\r\n6,1,0.1", "Import failed.\r\nThe file format is incorrect.")]
         [InlineData("ImportWaveCSV", "grdWave", "1,2,x,1,0.5", "Import failed.---Row[2]Column[3]\r\n")]
         [InlineData("ImportListCSV", "grdList", "1,5,x,0.1,1,1", "Import failed.---Row[2]Column[3]\r\n")]
-        [InlineData("ImportPVListCSV", "grdPVSIMList", "1,2,3", "Import failed.\r\nThe file format is incorrect.")]
+        [InlineData("ImportPVListCSV", "grdPVSIMList", "10,1\r\n1,2,3", "Import failed.\r\nThe file format is incorrect.")]
         [InlineData("ImportProgramCSV", "grdProgram", "1,1,50,1,0.5\r\n1,2,3", "Import failed.\r\nThe file format is incorrect.")]
         public void BadCsvFailsTheImport(string sImport, string sGrid, string sLine, string sMessage)
         {
