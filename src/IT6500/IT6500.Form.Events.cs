@@ -120,6 +120,10 @@ namespace IT6500
             if (grdWave.Rows.Count == 0)
                 return;
             int l_iTotalCount = grdWave.Rows.Count;
+            for (int r = 0; r < l_iTotalCount; ++r)
+                for (int c = 1; c <= 5; ++c)
+                    if (grdWave.Rows[r].Cells[c].Value == null)
+                        return;
             try
             {
                 GlobalVariable.LockSession.WaitOne();
@@ -136,8 +140,8 @@ namespace IT6500
 
                 for (int i = 1; i <= l_iTotalCount; ++i)
                 {
-                    // Grid row i-1 becomes instrument step i. A cell with a null Value throws
-                    // here, and the finally block still releases the lock.
+                    // Grid row i-1 becomes instrument step i. Rows with an empty cell were
+                    // rejected above, before anything was sent.
                     string l_szValue = grdWave.Rows[i - 1].Cells[1].Value.ToString();
                     // The local decimal separator is changed back to '.' so the instrument always
                     // gets invariant-style numbers, for example "12,5" becomes "12.5".
@@ -388,6 +392,9 @@ namespace IT6500
             if (grdWaveList.Rows.Count == 0)
                 return;
             int l_iTotalCount = grdWaveList.Rows.Count;
+            for (int r = 0; r < l_iTotalCount; ++r)
+                if (grdWaveList.Rows[r].Cells[1].Value == null || grdWaveList.Rows[r].Cells[2].Value == null)
+                    return;
             try
             {
                 GlobalVariable.LockSession.WaitOne();
@@ -584,9 +591,10 @@ namespace IT6500
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SOL:EDIT:SAS:ISC?", l_cValue) == 1)
                 {
                     string l_szTemp = Encoding.Default.GetString(l_cValue, 0, 255);
-                    // Unlike the grid loads, these replies are parsed without swapping '.' for
-                    // FsDecimalPoint.
+                    // As in the grid loads, '.' in these replies is swapped for FsDecimalPoint
+                    // before parsing.
                     l_szValue = l_szTemp.Trim(new char[] { '\0' }).Trim();
+                    l_szValue = l_szValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(l_szValue))
                     {
                         FbFirstRun = true;
@@ -599,6 +607,7 @@ namespace IT6500
                 {
                     string l_szTemp = Encoding.Default.GetString(l_cValue, 0, 255);
                     l_szValue = l_szTemp.Trim(new char[] { '\0' }).Trim();
+                    l_szValue = l_szValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(l_szValue))
                     {
                         FbFirstRun = true;
@@ -612,6 +621,7 @@ namespace IT6500
                 {
                     string l_szTemp = Encoding.Default.GetString(l_cValue, 0, 255);
                     l_szValue = l_szTemp.Trim(new char[] { '\0' }).Trim();
+                    l_szValue = l_szValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(l_szValue))
                     {
                         FbFirstRun = true;
@@ -624,6 +634,7 @@ namespace IT6500
                 {
                     string l_szTemp = Encoding.Default.GetString(l_cValue, 0, 255);
                     l_szValue = l_szTemp.Trim(new char[] { '\0' }).Trim();
+                    l_szValue = l_szValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(l_szValue))
                     {
                         FbFirstRun = true;
@@ -818,9 +829,8 @@ namespace IT6500
         
         private void panKnokSetValue_Resize(object sender, EventArgs e)
         {
-            // Splits the width of panKnokSetWValue into three. That panel is itself one of the
-            // three being resized, so each resize shrinks the width the next split starts from.
-            int l_iWidth = panKnokSetWValue.Width / 3;
+            // Splits the width of the resized container panel into three.
+            int l_iWidth = ((Control)sender).Width / 3;
             panKnokSetVValue.Width = l_iWidth;
             panKnokSetWValue.Width = l_iWidth;
             panKnokSetAValue.Width = l_iWidth;

@@ -100,6 +100,11 @@ namespace IT6500.Tests
                 Ui.Run(() => grdWave.Rows.Clear());
                 Assert.Equal(new[] { "Load finished." }, window.ClickMessages("btnLoadWaveFile_Click"));
                 Assert.Equal("1|10|1|0.1|1|0.5", Rows(grdWave, 6));
+
+                // A step whose query failed leaves its cell empty: Download then sends nothing.
+                Ui.Run(() => grdWave.Rows[0].SetValues("1", 20.0, 1.0, null, 1.0, 0.5));
+                Assert.Empty(window.ClickMessages("btnDownLoadWaveFile_Click"));
+                Assert.Equal("1,10", Query("SEQ:STEP:COUN?", "SEQ:VOLT? 1"));
             }
         }
 
