@@ -446,8 +446,8 @@ namespace IT6500
 		
 		/// <summary>
 		/// B mode enables the US panel and re-reads US, since its value applies in this mode.
-		/// FbFirstRun is not raised here, so setting Value may start edtLoadDumpUS_OnChange, which
-		/// then waits on LockSession while this handler still holds it.
+		/// FbFirstRun is raised while Value is set, so edtLoadDumpUS_OnChange returns early rather
+		/// than waiting on LockSession while this handler still holds it.
 		/// </summary>
 		private void rdbLoadDumpBMode_Click(object sender, EventArgs e)
 		{
@@ -470,7 +470,9 @@ namespace IT6500
 					strValueString = strValueString.Replace(".", FsDecimalPoint);
 					if (string.IsNullOrEmpty(strValueString) == false)
 					{
+						FbFirstRun = true;
 						this.edtLoadDumpUS.Value = System.Convert.ToDouble(strValueString);
+						FbFirstRun = false;
 					}
 					// Within B mode, US is editable only when 12 V is not selected, matching the
 					// rule in the voltage handlers.

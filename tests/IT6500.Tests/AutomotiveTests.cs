@@ -208,6 +208,20 @@ namespace IT6500.Tests
             }
         }
 
+        // J23: Load Dump B mode shows the instrument's US and the window keeps answering.
+        [Fact]
+        public void LoadDumpBModeReadsUs()
+        {
+            AllOff();
+            using (MainWindow window = new MainWindow())
+            {
+                window.Online();
+                Instrument.Write("CARW:ISO16750:LOAD:DUMP:US 87");
+                window.Click("rdbLoadDumpBMode_Click");
+                Assert.Equal(87, Ui.Run(() => window.Control<AxiAnalogOutputX>("edtLoadDumpUS").Value));
+            }
+        }
+
         // J23: DIN 40839 Off then On enables its panel again, and clicking User-Define sends VOLT USER_.
         [Fact]
         public void Din40839OnAgainAndUserDefine()
