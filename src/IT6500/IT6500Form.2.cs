@@ -297,6 +297,9 @@ namespace IT6500
                         iErrorCount = 0;
                     }
                 }
+                catch (FormatException)
+                {
+                }
                 finally
                 {
                     GlobalVariable.LockSession.Set();

@@ -639,6 +639,9 @@ namespace IT6500
                     fA = Math.Abs(Convert.ToDouble(DeviceValue));                
                 }
                 }
+                catch (FormatException)
+                {
+                }
                 finally
                 {
                     GlobalVariable.LockSession.Set();
@@ -764,6 +767,9 @@ namespace IT6500
                         FcMeasureData.fDCR = Convert.ToDouble(DeviceValue);
                     }
 
+                }
+                catch (FormatException)
+                {
                 }
                 finally
                 {
