@@ -10,8 +10,8 @@ namespace IT6500
         private void  CheckAndEditFormSetValue()                      //判断表格中的数值是否在规定的范围内
         {
             // These two locals are declared outside the try so that every section can share them.
-            // Any exception inside the try, such as a null cell or non-numeric text, skips all
-            // later rows and sections with no message.
+            // Any exception inside the try, such as non-numeric text, skips all later rows and
+            // sections and is reported in a message box.
             string strValue = "";
             double dblValue=0.0 ;
             try
@@ -58,13 +58,13 @@ namespace IT6500
                         // Column 0 names the scanned quantity (I, V or P). Columns 1 and 2 are
                         // then clamped against that quantity's limits. A row with any other letter
                         // is left unchanged.
-                        strValue = grdScan.Rows[m].Cells[0].Value.ToString();
+                        strValue = Convert.ToString(grdScan.Rows[m].Cells[0].Value);
                         if (strValue == "I")
                         {
                             #region 电流扫描
                             // A blank cell counts as unset and is skipped. Only non-blank text is
                             // parsed and clamped.
-                            strValue = grdScan.Rows[m].Cells[1].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdScan.Rows[m].Cells[1].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -74,7 +74,7 @@ namespace IT6500
                                 if (dblValue > FcMaxMinValue.fMaxCurrent) grdScan.Rows[m].Cells[1].Value = FcMaxMinValue.fMaxCurrent;
                                 else if (dblValue < FcMaxMinValue.fMinCurrent) grdScan.Rows[m].Cells[1].Value = FcMaxMinValue.fMinCurrent;
                             }
-                            strValue = grdScan.Rows[m].Cells[2].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdScan.Rows[m].Cells[2].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -86,14 +86,14 @@ namespace IT6500
                         else if (strValue == "V")
                         {
                             #region 电压扫描
-                            strValue = grdScan.Rows[m].Cells[1].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdScan.Rows[m].Cells[1].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
                                 if (dblValue > FcMaxMinValue.fMaxVoltage) grdScan.Rows[m].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
                                 else if (dblValue < FcMaxMinValue.fMinVoltage) grdScan.Rows[m].Cells[1].Value = FcMaxMinValue.fMinVoltage;
                             }
-                            strValue = grdScan.Rows[m].Cells[2].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdScan.Rows[m].Cells[2].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -105,14 +105,14 @@ namespace IT6500
                         else if (strValue == "P")
                         {
                             #region 功率扫描
-                            strValue = grdScan.Rows[m].Cells[1].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdScan.Rows[m].Cells[1].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
                                 if (dblValue > FcMaxMinValue.fMaxPower) grdScan.Rows[m].Cells[1].Value = FcMaxMinValue.fMaxPower;
                                 else if (dblValue < FcMaxMinValue.fMinPower) grdScan.Rows[m].Cells[1].Value = FcMaxMinValue.fMinPower;
                             }
-                            strValue = grdScan.Rows[m].Cells[2].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdScan.Rows[m].Cells[2].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -135,21 +135,21 @@ namespace IT6500
                     int j;
                     for (j = 0; j < grdProgram.RowCount; j++)
                     {
-                        strValue = grdProgram.Rows[j].Cells[1].Value.ToString().Trim();
+                        strValue = Convert.ToString(grdProgram.Rows[j].Cells[1].Value).Trim();
                         if (strValue != "")
                         {
                             dblValue = Convert.ToDouble(strValue);
                             if (dblValue > FcMaxMinValue.fMaxVoltage) grdProgram.Rows[j].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
                             else if (dblValue < FcMaxMinValue.fMinVoltage) grdProgram.Rows[j].Cells[1].Value = FcMaxMinValue.fMinVoltage;
                         }
-                        strValue = grdProgram.Rows[j].Cells[2].Value.ToString().Trim();
+                        strValue = Convert.ToString(grdProgram.Rows[j].Cells[2].Value).Trim();
                         if (strValue != "")
                         {
                             dblValue = Convert.ToDouble(strValue);
                             if (dblValue > FcMaxMinValue.fMaxCurrent) grdProgram.Rows[j].Cells[2].Value = FcMaxMinValue.fMaxCurrent;
                             else if (dblValue < FcMaxMinValue.fMinCurrent) grdProgram.Rows[j].Cells[2].Value = FcMaxMinValue.fMinCurrent;
                         }
-                        strValue = grdProgram.Rows[j].Cells[3].Value.ToString().Trim();
+                        strValue = Convert.ToString(grdProgram.Rows[j].Cells[3].Value).Trim();
                         if (strValue != "")
                         {
                             dblValue = Convert.ToDouble(strValue);
@@ -170,10 +170,10 @@ namespace IT6500
                     int n;
                     for (n = 0; n < grdGONG.RowCount; n++)
                     {
-                        strValue = grdGONG.Rows[n].Cells[1].Value.ToString();
+                        strValue = Convert.ToString(grdGONG.Rows[n].Cells[1].Value);
                         if (strValue == "I")
                         {
-                            strValue = grdGONG.Rows[n].Cells[2].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdGONG.Rows[n].Cells[2].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -183,7 +183,7 @@ namespace IT6500
                         }
                         else if (strValue == "V")
                         {
-                            strValue = grdGONG.Rows[n].Cells[2].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdGONG.Rows[n].Cells[2].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -193,7 +193,7 @@ namespace IT6500
                         }
                         else if (strValue == "P")
                         {
-                            strValue = grdGONG.Rows[n].Cells[2].Value.ToString().Trim();
+                            strValue = Convert.ToString(grdGONG.Rows[n].Cells[2].Value).Trim();
                             if (strValue != "")
                             {
                                 dblValue = Convert.ToDouble(strValue);
@@ -206,10 +206,10 @@ namespace IT6500
                         // safe only because i is not read after that loop.
                         for (i = 5; i <= 6; i++)
                         {
-                            strValue = grdGONG.Rows[n].Cells[4].Value.ToString();
+                            strValue = Convert.ToString(grdGONG.Rows[n].Cells[4].Value);
                             if (strValue == "I")
                             {
-                                strValue = grdGONG.Rows[n].Cells[i].Value.ToString().Trim();
+                                strValue = Convert.ToString(grdGONG.Rows[n].Cells[i].Value).Trim();
                                 if (strValue != "")
                                 {
                                     dblValue = Convert.ToDouble(strValue);
@@ -219,7 +219,7 @@ namespace IT6500
                             }
                             else if (strValue == "V")
                             {
-                                strValue = grdGONG.Rows[n].Cells[i].Value.ToString().Trim();
+                                strValue = Convert.ToString(grdGONG.Rows[n].Cells[i].Value).Trim();
                                 if (strValue != "")
                                 {
                                     dblValue = Convert.ToDouble(strValue);
@@ -229,7 +229,7 @@ namespace IT6500
                             }
                             else if (strValue == "P")
                             {
-                                strValue = grdGONG.Rows[n].Cells[i].Value.ToString().Trim();
+                                strValue = Convert.ToString(grdGONG.Rows[n].Cells[i].Value).Trim();
                                 if (strValue != "")
                                 {
                                     dblValue = Convert.ToDouble(strValue);
@@ -251,14 +251,14 @@ namespace IT6500
                     int n;
                     for (n = 0; n < grdList.RowCount; n++)
                     {
-                        strValue = grdList.Rows[n].Cells[1].Value.ToString().Trim();
+                        strValue = Convert.ToString(grdList.Rows[n].Cells[1].Value).Trim();
                         if (strValue != "")
                         {
                             dblValue = Convert.ToDouble(strValue);
                             if (dblValue > FcMaxMinValue.fMaxVoltage) grdList.Rows[n].Cells[1].Value = FcMaxMinValue.fMaxVoltage;
                             else if (dblValue < FcMaxMinValue.fMinVoltage) grdList.Rows[n].Cells[1].Value = FcMaxMinValue.fMinVoltage;
                         }
-                        strValue = grdList.Rows[n].Cells[2].Value.ToString().Trim();
+                        strValue = Convert.ToString(grdList.Rows[n].Cells[2].Value).Trim();
                         if (strValue != "")
                         {
                             dblValue = Convert.ToDouble(strValue);
@@ -270,8 +270,9 @@ namespace IT6500
  
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         //---------------------------------------------------------------------------------------------------

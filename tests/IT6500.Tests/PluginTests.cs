@@ -189,8 +189,15 @@ namespace IT6500.Tests
                 Instrument.Write("VOLT:PROT 60");
                 Instrument.Write("VOLT:MAX 60");
                 window.Online();
+                DataGridView grdProgram = window.Control<DataGridView>("grdProgram");
                 try
                 {
+                    // A row with an empty cell does not keep the rows after it from being clamped.
+                    Ui.Run(() =>
+                    {
+                        grdProgram.Rows.Add("1", "5", "1", null, "1", "0.5");
+                        grdProgram.Rows.Add("2", "55", "1", "50", "1", "0.5");
+                    });
                     List<string> lForms = new List<string>();
                     Ui.WithForms(() => window.Click("btnLoadSetup_Click"), form =>
                     {
@@ -202,6 +209,7 @@ namespace IT6500.Tests
                     Assert.Equal(new[] { "frmConfig" }, lForms);
                     Assert.Equal(30, Instrument.Number("VOLT:PROT?"));
                     Assert.Equal(50, (double)Ui.Get(window.Field("FcMaxMinValue"), "fMaxVoltage"));
+                    Assert.Equal(50.0, Ui.Run(() => grdProgram.Rows[1].Cells[1].Value));
                 }
                 finally
                 {
