@@ -440,8 +440,9 @@ namespace IT6500
                     GlobalVariable.ConfigParamter.Config.bCCLoopHigh = strValue.Equals("HIGH");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 			}            
 	    }
         //---------------------------------------------------------------------------------------------------

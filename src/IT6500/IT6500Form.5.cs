@@ -497,8 +497,9 @@ namespace IT6500
                 }
             }
             #endregion
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
