@@ -630,15 +630,19 @@ namespace IT6500
                 // finally block still releases the session but SAVE is never sent.
                 IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "SOL:EDIT:TABL:SAVE");
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 GlobalVariable.LockSession.Set();
+
+                pgbDownPVSIM.Visible = false;
+                panOperationPVSIMGridView.Enabled = true;
+
+                form.Dispose();
             }
-
-            pgbDownPVSIM.Visible = false;
-            panOperationPVSIMGridView.Enabled = true;
-
-            form.Dispose();
         }
 
 

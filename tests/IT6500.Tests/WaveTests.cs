@@ -260,6 +260,13 @@ namespace IT6500.Tests
                 Assert.Equal(new[] { "frmSplash: Downloading..." }, lForms);
                 Assert.Equal("0,5,25.55,2.956,51.15,0.908", Query("SOL:EDIT:TABL:VOLT? 1", "SOL:EDIT:TABL:CURR? 1", "SOL:EDIT:TABL:VOLT? 512", "SOL:EDIT:TABL:CURR? 512", "SOL:EDIT:TABL:VOLT? 1024", "SOL:EDIT:TABL:CURR? 1024"));
 
+                // An empty cell stops the download with a message; the splash closes and the grid's panel comes back.
+                Ui.Run(() => grdPVSIMList.Rows[1].Cells[2].Value = null);
+                lForms.Clear();
+                Ui.WithForms(() => window.Click("btnPVListDownload_Click"), form => { lForms.Add(form.GetType().Name); if (form.GetType().Name != "frmSplash") form.Close(); }, 120000);
+                Assert.Equal(new[] { "frmSplash", "MessageBoxForm" }, lForms);
+                Assert.True(Ui.Run(() => window.Control<Panel>("panOperationPVSIMGridView").Enabled && Application.OpenForms.OfType<Form>().All(form => form.GetType().Name != "frmSplash")));
+
                 Ui.Run(() => grdPVSIMList.CurrentCell = grdPVSIMList.Rows[0].Cells[1]);
                 window.Click("btnPVSIMListDelete_Click");
                 Assert.Equal(new[] { "PV list step count = 1024" }, window.ClickMessages("btnPVListDownload_Click"));
