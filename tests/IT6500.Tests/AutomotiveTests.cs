@@ -35,7 +35,7 @@ namespace IT6500.Tests
             new object[] { "LV124E12", "CARW:LV124:E12" },
         };
 
-        // J20: a 4.2 V / 1 A charge shows A/Ah/time, stops by itself at 0.05 A and hands the capacity to the plug-in.
+        // A 4.2 V / 1 A charge shows A/Ah/time, stops by itself at 0.05 A and hands the capacity to the plug-in.
         [Fact]
         public void BatteryChargeStopsWhenTheCurrentFalls()
         {
@@ -63,7 +63,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J20: the time stop (charging) and the capacity stop (discharging into the load) end the run at their limit.
+        // The time stop (charging) and the capacity stop (discharging into the load) end the run at their limit.
         [Theory]
         [InlineData(true, "ckxBatteryStopTime", "edtBatterySecond", 4)]
         [InlineData(false, "ckxBatteryStopQ", "edtBatteryStopQ", 0.002)]
@@ -84,7 +84,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J20: an active protection refuses the run with "ProtectCantRun".
+        // An active protection refuses the run with "ProtectCantRun".
         [Fact]
         public void BatteryRunRefusedWhileProtectionActive()
         {
@@ -102,7 +102,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J20: set values typed before a mode ranges the boxes are out of the instrument's range, which keeps its own.
+        // Set values typed before a mode ranges the boxes are out of the instrument's range, which keeps its own.
         [Fact]
         public void BatterySetValuesOutOfRangeAreRefused()
         {
@@ -124,7 +124,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J21: DCR On, capacity 2 (bounded by the instrument's maximum), Trig: a reading, and the trigger end stops the thread and unlocks.
+        // DCR On, capacity 2 (bounded by the instrument's maximum), Trig: a reading, and the trigger end stops the thread and unlocks.
         [Fact]
         public void DcrTriggerMeasuresAndUnlocksAtTheEnd()
         {
@@ -151,7 +151,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J23: ISO16750-2 reset On, Usmin 6 V (bounded by the instrument's maximum), Trig: LED lit, form locked, then unlocked.
+        // ISO16750-2 reset On, Usmin 6 V (bounded by the instrument's maximum), Trig: LED lit, form locked, then unlocked.
         [Fact]
         public void Iso16750ResetRunsAndUnlocksAtTheEnd()
         {
@@ -173,7 +173,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J23: each profile's On and Off send its own switch command and enable / disable Trig and the other modes.
+        // Each profile's On and Off send its own switch command and enable / disable Trig and the other modes.
         [Theory]
         [MemberData(nameof(Profiles))]
         public void ProfileOnOffSwitchesInstrumentAndTrig(string sProfile, string sCommand)
@@ -191,7 +191,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J23: LV124 E07 Ubmax and Ubmin typed in their boxes stay two values in the instrument.
+        // LV124 E07 Ubmax and Ubmin typed in their boxes stay two values in the instrument.
         [Fact]
         public void Lv124UbmaxAndUbminStayApart()
         {
@@ -208,7 +208,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J23: Load Dump B mode shows the instrument's US and the window keeps answering.
+        // Load Dump B mode shows the instrument's US and the window keeps answering.
         [Fact]
         public void LoadDumpBModeReadsUs()
         {
@@ -222,7 +222,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J23: DIN 40839 Off then On enables its panel again, and clicking User-Define sends VOLT USER_.
+        // DIN 40839 Off then On enables its panel again, and clicking User-Define sends VOLT USER_.
         [Fact]
         public void Din40839OnAgainAndUserDefine()
         {

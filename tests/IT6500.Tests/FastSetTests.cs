@@ -16,7 +16,7 @@ namespace IT6500.Tests
         private const string ValueRange = "The value must be within ";
         private const string ValueCanNotBeEmpty = "The value can not be empty.";
 
-        // J8: the edit boxes and the knob send V/I/P, the meters follow and the output switch reaches the instrument.
+        // The edit boxes and the knob send V/I/P, the meters follow and the output switch reaches the instrument.
         [Fact]
         public void SetPointsAndOutputSwitchReachTheInstrument()
         {
@@ -47,7 +47,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J9: the load, static-current and list switches reach the instrument; list on locks the two downloads.
+        // The load, static-current and list switches reach the instrument; list on locks the two downloads.
         [Fact]
         public void StatusSwitchesReachTheInstrument()
         {
@@ -70,7 +70,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J10: a tripped OVP lights the LED and enables ClearProtect; clearing turns both off on the next poll.
+        // A tripped OVP lights the LED and enables ClearProtect; clearing turns both off on the next poll.
         [Fact]
         public void ClearProtectClearsTheTrip()
         {
@@ -83,7 +83,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J10: every run handler refuses with ProtectCantRun while a protection is active.
+        // Every run handler refuses with ProtectCantRun while a protection is active.
         [Theory]
         [InlineData("btnScanRun_Click")]
         [InlineData("btnProgramRun_Click")]
@@ -104,7 +104,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J11: right-click stores a preset through frmSetHotKey and labels the key; left-click applies it.
+        // Right-click stores a preset through frmSetHotKey and labels the key; left-click applies it.
         [Fact]
         public void HotKeyStoresAndAppliesPreset()
         {
@@ -134,7 +134,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J12: a V sweep 0 -> 3 step 1 leaves the set point at 3 and the output off.
+        // A V sweep 0 -> 3 step 1 leaves the set point at 3 and the output off.
         [Fact]
         public void SweepStepsTheSetPointAndSwitchesOff()
         {
@@ -151,7 +151,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J12: grdScan start/stop cells: empty or out of the type's range is refused with its message.
+        // GrdScan start/stop cells: empty or out of the type's range is refused with its message.
         [Theory]
         [InlineData("V", "", ValueCanNotBeEmpty)]
         [InlineData("V", "60.5", ValueRange + "[0.000-60.000]")]
@@ -172,7 +172,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J13: two rows run once in turn, the run count shows 1 and the output goes off.
+        // Two rows run once in turn, the run count shows 1 and the output goes off.
         [Fact]
         public void StepProgramRunsRowsInTurn()
         {
@@ -195,7 +195,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J13, J7: after going offline and online the first Run starts the program (UnLinkDevice gave the running colour).
+        // After going offline and online the first Run starts the program (UnLinkDevice gave the running colour).
         [Fact]
         public void ProgramRunStartsAfterOfflineOnline()
         {
@@ -214,7 +214,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J13: AdjustmentProgramValue clamps a load current below colProgramLoadCurrent.MinValue to that minimum.
+        // AdjustmentProgramValue clamps a load current below colProgramLoadCurrent.MinValue to that minimum.
         [Fact]
         public void ProgramLoadCurrentClampedToItsOwnMinimum()
         {
@@ -232,7 +232,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J14: a row inside its limits reads about 5 V and PASS; a row whose limits exclude the reading is NO PASS.
+        // A row inside its limits reads about 5 V and PASS; a row whose limits exclude the reading is NO PASS.
         [Fact]
         public void GoNGJudgesEachRow()
         {
@@ -254,7 +254,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J14: a Set cell typed out of range is clamped with the ValueRange message when the edit ends.
+        // A Set cell typed out of range is clamped with the ValueRange message when the edit ends.
         [Theory]
         [InlineData("V", "70", "60", ValueRange + "[0.000-60.000]")]
         [InlineData("I", "21", "20", ValueRange + "[0.000-20.000]")]
@@ -277,7 +277,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J8: a key that leaves the current or power knob where it is does not block the next value typed in its box.
+        // A key that leaves the current or power knob where it is does not block the next value typed in its box.
         [Theory]
         [InlineData("knobSetAValue", "edtSetAValue", "CURR?", 3)]
         [InlineData("knobSetWValue", "edtSetWValue", "POW?", 100)]

@@ -17,7 +17,7 @@ namespace IT6500.Tests
         private const string CommunicationError = "Communication error: the instrument does not answer.";
         private static readonly string[] Tabs = { "tabFastSet", "tabProgram", "tabGONG", "tabDCR", "tabWave", "tabWaveList", "tabList", "tabPVSIM", "tabSimulationTestOfAutomobile", "tabBattery" };
 
-        // J2: Initialize gives back a form showing every tab but tabList and tabPVSIM; not single hides five more.
+        // Initialize gives back a form showing every tab but tabList and tabPVSIM; not single hides five more.
         [Theory]
         [InlineData(true, "tabFastSet tabProgram tabGONG tabDCR tabWave tabWaveList tabSimulationTestOfAutomobile tabBattery")]
         [InlineData(false, "tabFastSet tabProgram tabGONG")]
@@ -32,7 +32,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J3: online, GetData gives what the meters show for every offered name; an unknown name keeps the value.
+        // Online, GetData gives what the meters show for every offered name; an unknown name keeps the value.
         [Fact]
         public void GetDataFollowsTheMeters()
         {
@@ -68,7 +68,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J4: the offered actions switch the instrument's output and the form's output switch.
+        // The offered actions switch the instrument's output and the form's output switch.
         [Fact]
         public void ActionsSwitchTheOutput()
         {
@@ -89,7 +89,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J5: a known language rewrites the captions; an unknown one keeps the current language.
+        // A known language rewrites the captions; an unknown one keeps the current language.
         [Theory]
         [InlineData("English", "OnLine", "Fast Set")]
         [InlineData("Klingon", "OnLine", "Fast Set")]
@@ -109,7 +109,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J6: with no instrument at the address, OnLine says so and the form stays offline.
+        // With no instrument at the address, OnLine says so and the form stays offline.
         [Fact]
         public void OnlineWithoutInstrumentStaysOffline()
         {
@@ -123,7 +123,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J7: going offline during a sweep stops the sweep and the poll and enables OnLine again.
+        // Going offline during a sweep stops the sweep and the poll and enables OnLine again.
         [Fact]
         public void OfflineStopsRunningSweep()
         {
@@ -153,7 +153,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J7: DisposePlug, and closing the window, stop the poll.
+        // DisposePlug, and closing the window, stop the poll.
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
@@ -180,7 +180,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J24: the settings dialog sends each edit at once, and after OK the main form takes the new limits.
+        // The settings dialog sends each edit at once, and after OK the main form takes the new limits.
         [Fact]
         public void ConfigDialogSetsOvpAndLimits()
         {
@@ -219,7 +219,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J25: only a right click opens the voltage plot's menu; ZoomBox toggles its check mark and the zoom box.
+        // Only a right click opens the voltage plot's menu; ZoomBox toggles its check mark and the zoom box.
         [Fact]
         public void PlotMenuOpensOnRightClickAndZoomBoxToggles()
         {

@@ -10,7 +10,7 @@ namespace IT6500.Tests
 {
     public class StartTests
     {
-        // J1: the standalone start, with no argument and with each option.
+        // The standalone start, with no argument and with each option.
         [Theory]
         [InlineData("")]
         [InlineData("/ontop")]
@@ -30,7 +30,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J1, J5: the standalone window starts offline, in English, and /ontop keeps it on top.
+        // The standalone window starts offline, in English, and /ontop keeps it on top.
         [Fact]
         public void StandaloneWindowStartsOfflineInEnglish()
         {
@@ -51,7 +51,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J6, J7: online the meters follow the instrument and the model's tabs show; offline the
+        // Online the meters follow the instrument and the model's tabs show; offline the
         // polling stops and the form is locked again.
         [Fact]
         public void OnlineMeasuresAndOfflineStops()

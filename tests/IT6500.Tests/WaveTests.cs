@@ -25,7 +25,7 @@ namespace IT6500.Tests
             Directory.Delete(FsFolder, true);
         }
 
-        // J15: a grid exported to CSV and imported from the same file gives the same rows.
+        // A grid exported to CSV and imported from the same file gives the same rows.
         [Fact]
         public void ExportedCsvImportsTheSameRows()
         {
@@ -47,7 +47,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J15: a wrong field count or a non-number fails the import with its message and leaves the grid empty.
+        // A wrong field count or a non-number fails the import with its message and leaves the grid empty.
         [Theory]
         [InlineData("ImportWaveCSV", "grdWave", "5,1,0.1,1,1\r\n6,1,0.1", "Import failed.\r\nThe file format is incorrect.")]
         [InlineData("ImportWaveCSV", "grdWave", "1,2,x,1,0.5", "Import failed.---Row[2]Column[3]\r\n")]
@@ -69,7 +69,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J15: exporting a grid with an empty cell reports the failure.
+        // Exporting a grid with an empty cell reports the failure.
         [Fact]
         public void ExportOfAnEmptyCellFails()
         {
@@ -83,7 +83,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J16: a step downloaded with the sequence combo untouched lands in sequence 1 and loads back.
+        // A step downloaded with the sequence combo untouched lands in sequence 1 and loads back.
         [Fact]
         public void WaveStepDownloadsToSequenceOneAndLoadsBack()
         {
@@ -108,7 +108,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J16, J17: the eleventh Add is ignored.
+        // The eleventh Add is ignored.
         [Theory]
         [InlineData("btnAddWaveRow_Click", "grdWave")]
         [InlineData("btnAddWaveList_Click", "grdWaveList")]
@@ -124,7 +124,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J17: sequence 1 x 3 downloads to list 1 with the combo untouched, Trig plays it, and the trigger-end detection closes the output and unlocks the form.
+        // Sequence 1 x 3 downloads to list 1 with the combo untouched, Trig plays it, and the trigger-end detection closes the output and unlocks the form.
         [Fact]
         public void WaveListTrigPlaysTheListUntilTheTriggerEnds()
         {
@@ -158,7 +158,7 @@ namespace IT6500.Tests
             Instrument.Write("OUTP:LIST 0");
         }
 
-        // J17, J18: while a protection is active, Trig shows "ProtectCantRun" and does not start.
+        // While a protection is active, Trig shows "ProtectCantRun" and does not start.
         [Theory]
         [InlineData("btnWaveListTrig_Click", "btnWaveListTrig")]
         [InlineData("btnListTrig_Click", "btnListTrig")]
@@ -183,7 +183,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J18: the popList items keep rows, SEQ numbers and merges together (the menu allows 10 rows a sequence), and DownLoad sends them.
+        // The popList items keep rows, SEQ numbers and merges together (the menu allows 10 rows a sequence), and DownLoad sends them.
         [Fact]
         public void ListMenuEditsSequencesAndDownLoadSendsThem()
         {
@@ -226,7 +226,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J18: importing a list CSV rebuilds the merges and the free sequence numbers; a step keeps 10 rows at most and the follow-up clamps.
+        // Importing a list CSV rebuilds the merges and the free sequence numbers; a step keeps 10 rows at most and the follow-up clamps.
         [Fact]
         public void ListImportRebuildsTheMerges()
         {
@@ -244,7 +244,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J19: a 1024-row curve imported from CSV downloads to the instrument's table under the splash; any other row count is refused.
+        // A 1024-row curve imported from CSV downloads to the instrument's table under the splash; any other row count is refused.
         [Fact]
         public void PvCurveDownloadsTheWholeTable()
         {
@@ -273,7 +273,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J22: saved parameters come back after the grids change, with the wave slope and width in their own columns.
+        // Saved parameters come back after the grids change, with the wave slope and width in their own columns.
         [Fact]
         public void SavedParametersRestoreTheGrids()
         {
@@ -304,7 +304,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J22 with J13, J16: loaded program and wave rows get the load current a new row gets, so they run and download.
+        // Loaded program and wave rows get the load current a new row gets, so they run and download.
         [Fact]
         public void LoadedProgramRunsAndLoadedWaveDownloads()
         {
@@ -332,7 +332,7 @@ namespace IT6500.Tests
             }
         }
 
-        // J22: hot-key and program voltages above the instrument's maximum are clamped to it on load.
+        // Hot-key and program voltages above the instrument's maximum are clamped to it on load.
         [Fact]
         public void LoadedVoltagesAreClampedToTheMaximum()
         {
