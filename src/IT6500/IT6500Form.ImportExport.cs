@@ -914,11 +914,11 @@ namespace IT6500
 
                 for (int linenum = 0; linenum < grdPVSIMList.RowCount; linenum++)
                 {
-                    if (!string.IsNullOrEmpty((string)(grdPVSIMList.Rows[linenum].Cells[1].Value.ToString())) &&
-                        !string.IsNullOrEmpty((string)(grdPVSIMList.Rows[linenum].Cells[2].Value.ToString())))
+                    if (!string.IsNullOrEmpty(grdPVSIMList.Rows[linenum].Cells[1].Value.ToString()) &&
+                        !string.IsNullOrEmpty(grdPVSIMList.Rows[linenum].Cells[2].Value.ToString()))
                     {
-                        double x = Convert.ToDouble((string)(grdPVSIMList.Rows[linenum].Cells[1].Value.ToString()));
-                        double y = Convert.ToDouble((string)(grdPVSIMList.Rows[linenum].Cells[2].Value.ToString()));
+                        double x = Convert.ToDouble(grdPVSIMList.Rows[linenum].Cells[1].Value.ToString());
+                        double y = Convert.ToDouble(grdPVSIMList.Rows[linenum].Cells[2].Value.ToString());
                         // A smaller x lowers the running low bound, which is later used as the
                         // axis Min.
                         if (x < vmaxmum) vmaxmum = x;

@@ -817,14 +817,14 @@ namespace IT6500
                     if (sTemp != "")
                     {
                         FSetParamter.BatteryData.iStopHour = Convert.ToInt32(sTemp);
-                        edtBatteryHour.Value = (Double)FSetParamter.BatteryData.iStopHour;
+                        edtBatteryHour.Value = FSetParamter.BatteryData.iStopHour;
                     }
 
                     sTemp = oElement.GetAttribute("StopTimeMin");
                     if (sTemp != "")
                     {
                         FSetParamter.BatteryData.iStopMin = Convert.ToInt32(sTemp);
-                        edtBatteryMin.Value = (Double)FSetParamter.BatteryData.iStopMin;
+                        edtBatteryMin.Value = FSetParamter.BatteryData.iStopMin;
 
                     }
 
@@ -832,7 +832,7 @@ namespace IT6500
                     if (sTemp != "")
                     {
                         FSetParamter.BatteryData.iStopSec = Convert.ToInt32(sTemp);
-                        edtBatterySecond.Value = (Double)FSetParamter.BatteryData.iStopSec;
+                        edtBatterySecond.Value = FSetParamter.BatteryData.iStopSec;
                     }
                 }
             }

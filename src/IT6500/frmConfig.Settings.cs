@@ -530,7 +530,7 @@ namespace IT6500
                 // leak into a shorter one.
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MAX? Max", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -540,7 +540,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MAX? Min", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -550,7 +550,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MAX?", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -560,7 +560,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MIN?", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -628,7 +628,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MAX? Max", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -638,7 +638,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MAX? Min", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -648,7 +648,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MAX?", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
@@ -658,7 +658,7 @@ namespace IT6500
                 Array.Clear(pucRecBuf, 0, pucRecBuf.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LOAD:POW:MIN?", pucRecBuf) == 1)
                 {
-                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, (int)255).Trim(new Char[] { '\0' });
+                    sValue = System.Text.Encoding.Default.GetString(pucRecBuf, 0, 255).Trim(new Char[] { '\0' });
                     sValue = sValue.Replace(".", FsDecimalPoint);
                     if (!string.IsNullOrEmpty(sValue))
                     {
