@@ -628,6 +628,7 @@ namespace IT6500
                 if (extfile.EndsWith("CSV"))
                 {
                     grdList.Rows.Clear();
+                    AnalyCanMergeListCell();
                     if (ImportListCSV(grdList, fileaddr))
                     {
                         AdjustmentListValue();

@@ -222,7 +222,7 @@ namespace IT6500
                         // instead of offering a second start.
                         if (switchListOnOff.Active && ledTrig.Active)
                         {
-                            btnWaveListTrig.ColorTable = eButtonColor.BlueOrb;
+                            btnWaveListTrig.ColorTable = eButtonColor.BackstageSideBar;
                             btnWaveListTrig.Text = FlanguageList["Stop"];
 
                             SetWaveListRunFormStatue(true);

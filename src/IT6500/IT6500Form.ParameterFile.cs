@@ -898,12 +898,12 @@ namespace IT6500
                     tabDCR.Visible = FCurrentDeviceFunction.bDCR;
 
                     // The first four characters of the last field are read as a number. For
-                    // example, "0.15" gives 0.15.
+                    // example, "0.15" gives 0.15 under any locale.
                     sOriidn = temp[temp.Length - 1];
 
                     // Substring throws if this field is shorter than four characters. The catch
                     // below reports that in a message box.
-                    sOriidn = sOriidn.Substring(0, 4);
+                    sOriidn = sOriidn.Substring(0, 4).Replace(".", FsDecimalPoint);
                     Double dYValue = Convert.ToDouble(sOriidn);
 
                     // At 0.16 or below, static current load is turned off and its switch and

@@ -180,10 +180,7 @@ namespace IT6500
                     panISO16750Reset.Enabled = true;
                     btnSimulationTestOfAutomobileTrig.Enabled = true;
                     SetSimulationTestOfAutomobileEnabled(true);
-                    // Two images are assigned one after the other. Only the second assignment
-                    // remains visible.
                     imgAutoCar.Image = PV6500.Resource.ProfileForTheResetTest;
-                    imgAutoCar.Image = PV6500.Resource.ISO21848_RESet;
                 }
                 else
                 {

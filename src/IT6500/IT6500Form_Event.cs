@@ -979,6 +979,7 @@ namespace IT6500
 
                          FbFirstRun = true;
                          knobSetVValue.Position = edtBatteryVSet.Value; 
+                         edtSetVValue.Value = edtBatteryVSet.Value;
                          FbFirstRun = false;
                     }
 

@@ -71,16 +71,15 @@ namespace IT6500
                 GlobalVariable.LockSession.WaitOne();
                 IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "LOAD:POW:MAX " + edtLoadLimitPMax.Value);
                 GlobalVariable.ConfigParamter.Load.fLimitPMax = edtLoadLimitPMax.Value;
-   
-                // This runs inside the lock and after the write, so the power set-point's upper
-                // bound changes only once the instrument has taken the command.
-                edtLoadPSet.ValueMax = edtLoadLimitPMax.Value;
             }
             
             finally
             {
                 GlobalVariable.LockSession.Set();
             }
+            // This runs after the lock is released and only when the write did not throw, so a
+            // lowered set-point reaches the instrument through its own handler.
+            edtLoadPSet.ValueMax = edtLoadLimitPMax.Value;
         }
     
         /// <summary>
@@ -99,17 +98,15 @@ namespace IT6500
                 GlobalVariable.LockSession.WaitOne();
                 IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "LOAD:POW:MIN " + edtLoadLimitPMin.Value);
                 GlobalVariable.ConfigParamter.Load.fLimitPMin = edtLoadLimitPMin.Value;
-
-                // The power set-point's lower bound follows the new minimum only when the write
-                // did not throw.
-                edtLoadPSet.ValueMin = edtLoadLimitPMin.Value;
             }
             
             finally
             {
                 GlobalVariable.LockSession.Set();
             }
-            
+            // The power set-point's lower bound follows the new minimum only when the write
+            // did not throw, after the lock is released.
+            edtLoadPSet.ValueMin = edtLoadLimitPMin.Value;
         }
     
         /// <summary>

@@ -64,18 +64,20 @@ namespace IT6500.Tests
         }
 
         // The time stop (charging) and the capacity stop (discharging into the load) end the run at their limit.
+        // Either mode moves the main V box to the battery's V-set.
         [Theory]
         [InlineData(true, "ckxBatteryStopTime", "edtBatterySecond", 4)]
         [InlineData(false, "ckxBatteryStopQ", "edtBatteryStopQ", 0.002)]
         public void BatteryTestStopsAtItsLimit(bool bCharge, string sStop, string sLimit, double fLimit)
         {
             AllOff();
-            Instrument.Write("LOAD:CURR 0");
+            Instrument.Write("LOAD:CURR 0", "VOLT 10");
             using (MainWindow window = new MainWindow())
             {
                 window.Online();
                 RunBattery(window, bCharge, sStop, sLimit, fLimit);
                 Assert.Equal(bCharge ? "0" : "1", Instrument.Query("LOAD:CURR?"));
+                Assert.Equal(Instrument.Number("VOLT?"), Ui.Run(() => window.Control<AxiAnalogOutputX>("edtSetVValue").Value));
                 Ui.WaitFor(() => window.Control<ButtonX>("btnBatteryRun").Text == "Run", 30000);
                 Assert.True(Ui.Run(() => bCharge ? window.Control<AxiSevenSegmentClockX>("edtBatteryRunTime").Seconds
                     : window.Control<AxiSevenSegmentAnalogX>("edtBatteryAH").Value) >= fLimit);

@@ -186,8 +186,7 @@ namespace IT6500.Tests
         {
             using (MainWindow window = Open(new global::IT6500.IT6500(), 1, true))
             {
-                Instrument.Write("VOLT:PROT 60");
-                Instrument.Write("VOLT:MAX 60");
+                Instrument.Write("VOLT:PROT 60", "VOLT:MAX 60", "LOAD:POW 1200", "LOAD:POW:MAX 1200");
                 window.Online();
                 DataGridView grdProgram = window.Control<DataGridView>("grdProgram");
                 try
@@ -204,17 +203,19 @@ namespace IT6500.Tests
                         lForms.Add(form.GetType().Name);
                         ((AxiAnalogOutputX)Ui.Get(form, "edtSourceOVPV")).Value = 30;
                         ((AxiAnalogOutputX)Ui.Get(form, "edtSourceLimitVMax")).Value = 50;
+                        // A load power limit under the load's power set point lowers the set point too.
+                        ((AxiAnalogOutputX)Ui.Get(form, "edtLoadLimitPMax")).Value = 600;
                         ((Button)Ui.Get(form, "btnOK")).PerformClick();
                     });
                     Assert.Equal(new[] { "frmConfig" }, lForms);
                     Assert.Equal(30, Instrument.Number("VOLT:PROT?"));
                     Assert.Equal(50, (double)Ui.Get(window.Field("FcMaxMinValue"), "fMaxVoltage"));
                     Assert.Equal(50.0, Ui.Run(() => grdProgram.Rows[1].Cells[1].Value));
+                    Assert.Equal(600, Instrument.Number("LOAD:POW?"));
                 }
                 finally
                 {
-                    Instrument.Write("VOLT:PROT 60");
-                    Instrument.Write("VOLT:MAX 60");
+                    Instrument.Write("VOLT:PROT 60", "VOLT:MAX 60", "LOAD:POW:MAX 1200", "LOAD:POW 1200");
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -52,29 +53,44 @@ namespace IT6500.Tests
         }
 
         // Online the meters follow the instrument and the model's tabs show; offline the
-        // polling stops and the form is locked again.
-        [Fact]
-        public void OnlineMeasuresAndOfflineStops()
+        // polling stops and the form is locked again. A locale with a decimal comma reads the
+        // instrument's dot numbers the same, with no message.
+        [Theory]
+        [InlineData("")]
+        [InlineData("fr-FR")]
+        public void OnlineMeasuresAndOfflineStops(string sCulture)
         {
             // A set point the resistive load reaches without the current limit, whatever an earlier test left.
             Instrument.Write("RES 5", "VOLT 5", "CURR 5");
-            using (MainWindow window = new MainWindow())
+            CultureInfo oCulture = Ui.Run(() => Thread.CurrentThread.CurrentCulture);
+            // The program's threads all take the system's locale; the UI thread is set before the form is built.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(sCulture);
+            Ui.Run(() => Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture);
+            try
             {
-                window.Online();
-                Assert.True(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
-                Assert.True(Ui.Run(() => window.Control<SuperTabItem>("tabBattery").Visible));
-                Assert.True(Ui.Run(() => window.Control<SuperTabItem>("tabDCR").Visible));
-                Assert.False(Ui.Run(() => window.Control<SuperTabItem>("tabList").Visible));
+                using (MainWindow window = new MainWindow())
+                {
+                    window.Online();
+                    Assert.True(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
+                    Assert.True(Ui.Run(() => window.Control<SuperTabItem>("tabBattery").Visible));
+                    Assert.True(Ui.Run(() => window.Control<SuperTabItem>("tabDCR").Visible));
+                    Assert.False(Ui.Run(() => window.Control<SuperTabItem>("tabList").Visible));
 
-                window.Call("OpenOutput");
-                Ui.WaitFor(() => window.Control<AxisAnalogLibrary.AxiSevenSegmentAnalogX>("edtMeasureV").Value > 0);
-                Assert.Equal(Instrument.Number("VOLT?"), Ui.Run(() => window.Control<AxisAnalogLibrary.AxiSevenSegmentAnalogX>("edtMeasureV").Value), 3);
-                window.Call("CloseOutput");
+                    window.Call("OpenOutput");
+                    Ui.WaitFor(() => window.Control<AxisAnalogLibrary.AxiSevenSegmentAnalogX>("edtMeasureV").Value > 0);
+                    Assert.Equal(Instrument.Number("VOLT?"), Ui.Run(() => window.Control<AxisAnalogLibrary.AxiSevenSegmentAnalogX>("edtMeasureV").Value), 3);
+                    window.Call("CloseOutput");
 
-                window.Click("btnOffLine_Click");
-                Assert.Null(window.Field("FReadMeterDataThread"));
-                Assert.True(Ui.Run(() => window.Control<ButtonItem>("btnOnLine").Enabled));
-                Assert.False(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
+                    window.Click("btnOffLine_Click");
+                    Assert.Null(window.Field("FReadMeterDataThread"));
+                    Assert.True(Ui.Run(() => window.Control<ButtonItem>("btnOnLine").Enabled));
+                    Assert.False(Ui.Run(() => window.Control<SuperTabControl>("SuperTabControl").Enabled));
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                Ui.Run(() => Thread.CurrentThread.CurrentCulture = oCulture);
             }
         }
     }

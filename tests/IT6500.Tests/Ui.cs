@@ -231,7 +231,7 @@ namespace IT6500.Tests
 
         public void Online()
         {
-            Click("btnOnLine_Click");
+            Assert.Empty(ClickMessages("btnOnLine_Click"));
             Ui.WaitFor(() => Field("FReadMeterDataThread") != null && !(bool)Field("FbFirstRun"));
         }
 

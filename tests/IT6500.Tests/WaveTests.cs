@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AxisDigitalLibrary;
 using DevComponents.DotNetBar;
@@ -154,8 +155,18 @@ namespace IT6500.Tests
                 Assert.False(Instrument.OutputOn);
                 Assert.True(Ui.Run(() => btnScanRun.Enabled));
                 Assert.False(Ui.Run(() => window.Control<Button>("btnWaveListDownLoad").Enabled || window.Control<Button>("btnDownLoadWaveFile").Enabled));
+
+                // A run found going on at OnLine shows Stop, and one click stops it.
+                window.Click("btnWaveListTrig_Click");
+                Ui.WaitFor(() => window.Control<AxiLedRectangleX>("ledTrig").Active);
+                window.Click("btnOffLine_Click");
+                window.Online();
+                Assert.Equal("Stop", Ui.Run(() => btnTrig.Text));
+                window.Click("btnWaveListTrig_Click");
+                Assert.Equal("Trig", Ui.Run(() => btnTrig.Text));
+                Assert.Equal("0", Instrument.Query("OUTP:LIST?"));
             }
-            Instrument.Write("OUTP:LIST 0");
+            Instrument.Write("OUTP 0", "OUTP:LIST 0");
         }
 
         // While a protection is active, Trig shows "ProtectCantRun" and does not start.
@@ -227,6 +238,7 @@ namespace IT6500.Tests
         }
 
         // Importing a list CSV rebuilds the merges and the free sequence numbers; a step keeps 10 rows at most and the follow-up clamps.
+        // After a failed import the list is empty, and a sequence appended to it downloads.
         [Fact]
         public void ListImportRebuildsTheMerges()
         {
@@ -241,6 +253,26 @@ namespace IT6500.Tests
                 Assert.Equal("3|60|1|0.1|1|1", Rows(grdList, 6).Split(';')[10]);
                 Menu(window, 0, "popAppendSeq");
                 Assert.Equal("1:0-9 2:11-11 3:10-10", Merges(window));
+
+                // A program CSV picked in Import's file dialog.
+                string sProgram = TempFile(".csv", "Header", "1,5,1,50,1");
+                List<string> lMessages = new List<string>();
+                Ui.WithForms(() => window.Click("btnListImport_Click"), form =>
+                {
+                    if (form.GetType().Name == "DialogForm")
+                    {
+                        FileDialog oDialog = (FileDialog)Ui.Get(form, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oDialog)).Text = sProgram;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oDialog)).PerformClick();
+                        return;
+                    }
+                    lMessages.Add((string)Ui.Get(form, "msgbox_text"));
+                    form.Close();
+                });
+                Assert.Equal(new[] { "Import failed.\r\nThe file format is incorrect." }, lMessages);
+                Menu(window, 0, "popAppendSeq");
+                Assert.Equal("1:0-0", Merges(window));
+                Assert.Equal(new[] { "Download finished." }, window.ClickMessages("btnDownLoad_Click"));
             }
         }
 
