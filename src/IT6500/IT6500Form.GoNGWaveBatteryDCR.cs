@@ -255,6 +255,7 @@ namespace IT6500
                     if (valueData.Length != 5)
                     {
                         dv.Rows.Clear();
+                        sr.Close();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                         return false;
                     }
@@ -293,6 +294,7 @@ namespace IT6500
             catch (Exception ex)
             {
                 dv.Rows.Clear();
+                sr.Close();
 
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + rowIndex + "]" + FlanguageList["Column"] + "[" + colIndex + "]\r\n"  + ex.Message);
 

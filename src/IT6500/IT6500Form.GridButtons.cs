@@ -1014,8 +1014,9 @@ namespace IT6500
                 ComboBox comboBox = e.Control as ComboBox;
                 if (comboBox != null)
                 {
-                    // The grid reuses the editing control, so this handler can be attached more
-                    // than once.
+                    // The grid reuses the editing control, so the handler is taken off before it
+                    // is attached, and a type change runs it once.
+                    comboBox.SelectedIndexChanged -= new EventHandler(ScanTypeComboBox_SelectedIndexChanged);
                     comboBox.SelectedIndexChanged += new EventHandler(ScanTypeComboBox_SelectedIndexChanged);
                 }
             }
@@ -1110,6 +1111,7 @@ namespace IT6500
             catch (Exception ex)
             {
                 dv.Rows.Clear();
+                sr.Close();
                 // The message names the file line and grid column where parsing stopped.
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + iRowNum + "]" + FlanguageList["Column"] + "[" + iColNum + "]" + "\r\n" + ex.Message);
                 return false;

@@ -237,6 +237,7 @@ namespace IT6500
                     if (array.Length != 8)
                     {
                         dv.Rows.Clear();
+                        sr.Close();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                         return false;
                     }
@@ -260,6 +261,7 @@ namespace IT6500
                             if ((value1 != "V") && (value1 != "I") && (value1 != "P"))
                             {
                                 dv.Rows.Clear();
+                                sr.Close();
                                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + linenum + "]" + FlanguageList["Column"] + "[" + columnldx + "]---" + FlanguageList["Mode"] + "=(V,I)");
                                 return false;
                             }
@@ -291,6 +293,7 @@ namespace IT6500
                             if ((value1 != "V") && (value1 != "I") && (value1 != "P"))
                             {
                                 dv.Rows.Clear();
+                                sr.Close();
                                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + linenum + "]" + FlanguageList["Column"] + "[" + columnldx + "]---" + FlanguageList["Type"] + "=(V,I)");
                                 return false;
                             }
@@ -310,6 +313,7 @@ namespace IT6500
                 // Any failure clears every row already loaded, so a partial import never stays in
                 // the grid.
                 dv.Rows.Clear();
+                sr.Close();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + linenum + "]" + FlanguageList["Column"] + "[" + columnldx + "]\r\n" + ex.Message);
                 return false;
             }
@@ -466,6 +470,7 @@ namespace IT6500
                     if (array.Length != 6)
                     {
                         dv.Rows.Clear();
+                        sr.Close();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                         return false;
                     }
@@ -539,6 +544,7 @@ namespace IT6500
             catch (Exception ex)
             {
                 dv.Rows.Clear();
+                sr.Close();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + linenum + "]" + FlanguageList["Column"] + "[" + columnldx + "]\r\n" + ex.Message);
                 return false;
             }

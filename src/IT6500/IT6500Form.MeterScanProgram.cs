@@ -951,8 +951,8 @@ namespace IT6500
 
         private void RunProgramListMode()
         {
-            // The stop branch only takes and releases the session without sending a command. It
-            // restores the button and controls.
+            // The stop branch switches the device's list off, then restores the button and
+            // controls.
             if (btnProgramRun.ColorTable == DevComponents.DotNetBar.eButtonColor.Office2007WithBackground)
             {
                 btnProgramRun.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
@@ -962,6 +962,7 @@ namespace IT6500
                     try
                     {
                         GlobalVariable.LockSession.WaitOne();                        
+                        IteVirtualLayerClass.ItePow_SetListState(FiHardwareAddr, "0");
                     }
                     catch
                     {

@@ -86,6 +86,7 @@ namespace IT6500
                     if (splitStr.Length != 2)
                     {
                         dv.Rows.Clear();
+                        sr.Close();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"] );
                         return false;
                     }
@@ -122,6 +123,7 @@ namespace IT6500
                 // On a parse failure the partly filled grid is cleared, so an import is all or
                 // nothing.
                 dv.Rows.Clear();
+                sr.Close();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + 
                         iRow + "]" + FlanguageList["Column"] + "[" + iCol + "]" + "\r\n" + ex.Message); 
                 return false;

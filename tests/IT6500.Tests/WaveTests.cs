@@ -48,13 +48,15 @@ namespace IT6500.Tests
             }
         }
 
-        // A wrong field count or a non-number fails the import with its message and leaves the grid empty.
+        // A wrong field count or a non-number fails the import with its message, leaves the grid empty and closes the file.
         [Theory]
         [InlineData("ImportWaveCSV", "grdWave", "5,1,0.1,1,1\r\n6,1,0.1", "Import failed.\r\nThe file format is incorrect.")]
         [InlineData("ImportWaveCSV", "grdWave", "1,2,x,1,0.5", "Import failed.---Row[2]Column[3]\r\n")]
         [InlineData("ImportListCSV", "grdList", "1,5,x,0.1,1,1", "Import failed.---Row[2]Column[3]\r\n")]
         [InlineData("ImportPVListCSV", "grdPVSIMList", "10,1\r\n1,2,3", "Import failed.\r\nThe file format is incorrect.")]
         [InlineData("ImportProgramCSV", "grdProgram", "1,1,50,1,0.5\r\n1,2,3", "Import failed.\r\nThe file format is incorrect.")]
+        [InlineData("ImportProgramCSV", "grdProgram", "1,x,50,1,0.5", "Import failed.---Row[2]Column[")]
+        [InlineData("ImportGONGCSV", "grdGONG", "1,2,3", "Import failed.\r\nThe file format is incorrect.")]
         public void BadCsvFailsTheImport(string sImport, string sGrid, string sLine, string sMessage)
         {
             string sFile = TempFile(".csv", "Header", sLine);
@@ -67,6 +69,7 @@ namespace IT6500.Tests
                 Assert.Single(lMessages);
                 Assert.StartsWith(sMessage, lMessages[0]);
                 Assert.Equal(0, Ui.Run(() => grid.RowCount));
+                File.WriteAllText(sFile, "");
             }
         }
 
